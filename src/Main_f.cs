@@ -194,5 +194,9 @@ namespace SC2WW_Script_Editor
         }
 
         #endregion
+
+        private void InitializeComponent()
+        {
+        }
     }
 }

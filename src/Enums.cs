@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 namespace SC2WW_Script_Editor
 {
     enum TwoVariable { chance, units }
@@ -12,10 +11,4 @@ namespace SC2WW_Script_Editor
     enum UnitVariable { type, str, exp, name }
     enum Condition { who, political, alignment }
     enum Destination { x1, y1, min, max }
-    public class AboutBox : Form { }
-    public partial class Main { private void InitializeComponent() { } }
-}
-namespace SC2_Script_Editor
-{
-    public class InputDate : Form { public string Message; public System.DateTime SelectedDate; }
 }
