@@ -105,7 +105,7 @@ namespace SC2WW_Script_Editor {
 
         /// <summary>
         /// Splits colScripts by scriptType into one list per category and writes each changed
-        /// category to its text file under scripts\ai or scripts\events of the loadedCampaign
+        /// category to its text file under Scripts\Ai or Scripts\Events of the loadedCampaign
         /// field. Save As sets that field before calling here. The wait cursor stays on until the
         /// finally block restores it.
         /// </summary>
@@ -183,18 +183,17 @@ namespace SC2WW_Script_Editor {
                 }
             }
 			try {
-                // Windows paths are not case sensitive, so this test on "Scripts" and the
-                // lower-case "scripts" paths below name the same folder. CreateDirectory also
-                // makes any missing parent, so the first call creates scripts as well as ai.
+                // CreateDirectory also makes any missing parent, so the first call creates
+                // Scripts as well as Ai.
                 if (!System.IO.Directory.Exists(loadedCampaign + @"\Scripts")) {
-                    System.IO.Directory.CreateDirectory(loadedCampaign + @"\scripts\ai");
-                    System.IO.Directory.CreateDirectory(loadedCampaign + @"\scripts\events");
+                    System.IO.Directory.CreateDirectory(loadedCampaign + @"\Scripts\Ai");
+                    System.IO.Directory.CreateDirectory(loadedCampaign + @"\Scripts\Events");
                 }
 				// Only categories flagged as changed are rewritten; the files of the other
 				// categories stay on disk as they are. The StreamWriter constructor without an
 				// append flag creates the file or truncates an existing one, and writes UTF-8.
 				if (ampChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\ai\amphibious.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Ai\amphibious.txt");
 					// The category's header lines come first, then each script's raw lines, each
 					// script followed by one blank line, the last one included. With no scripts of
 					// this type the file holds only the header.
@@ -211,7 +210,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (ampMinorChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\ai\amphibious_minor.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Ai\amphibious_minor.txt");
 					foreach (string i in ampMinorInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -225,7 +224,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (diploChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\ai\diplomacy.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Ai\diplomacy.txt");
 					foreach (string i in diploInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -239,7 +238,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (fleetChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\ai\fleet.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Ai\fleet.txt");
 					foreach (string i in fleetInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -253,7 +252,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (fortChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\ai\fortification.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Ai\fortification.txt");
 					foreach (string i in fortInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -267,7 +266,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (garChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\ai\garrison.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Ai\garrison.txt");
 					foreach (string i in garInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -281,7 +280,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (offChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\ai\offensive.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Ai\offensive.txt");
 					foreach (string i in offInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -295,7 +294,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (purChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\ai\purchase.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Ai\purchase.txt");
 					foreach (string i in purInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -309,7 +308,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (resChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\ai\research.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Ai\research.txt");
 					foreach (string i in resInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -323,7 +322,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (tranChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\ai\transport.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Ai\transport.txt");
 					foreach (string i in tranInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -337,7 +336,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (tranMinorChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\ai\transport_minor.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Ai\transport_minor.txt");
 					foreach (string i in tranMinorInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -351,7 +350,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (act1Changed) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\events\activation_1.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Events\activation_1.txt");
 					foreach (string i in act1Info) {
 						fileWriter.WriteLine(i);
 					}
@@ -365,7 +364,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (act2Changed) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\events\activation_2.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Events\activation_2.txt");
 					foreach (string i in act2Info) {
 						fileWriter.WriteLine(i);
 					}
@@ -379,7 +378,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (act3Changed) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\events\activation_3.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Events\activation_3.txt");
 					foreach (string i in act3Info) {
 						fileWriter.WriteLine(i);
 					}
@@ -393,7 +392,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (annChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\events\annexation.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Events\annexation.txt");
 					foreach (string i in annInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -407,7 +406,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (convChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\events\convoy.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Events\convoy.txt");
 					foreach (string i in convInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -421,7 +420,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (freeChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\events\free_unit.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Events\free_unit.txt");
 					foreach (string i in freeInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -435,7 +434,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (navalChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\events\naval_loop.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Events\naval_loop.txt");
 					foreach (string i in navalInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -449,7 +448,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (partChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\events\partisan.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Events\partisan.txt");
 					foreach (string i in partInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -463,7 +462,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (popChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\events\popup.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Events\popup.txt");
 					foreach (string i in popInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -477,7 +476,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (resoChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\events\resource.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Events\resource.txt");
 					foreach (string i in resoInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -491,7 +490,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (strChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\events\strength.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Events\strength.txt");
 					foreach (string i in strInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -505,7 +504,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (suplChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\events\supply.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Events\supply.txt");
 					foreach (string i in suplInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -519,7 +518,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (surr1Changed) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\events\surrender_1.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Events\surrender_1.txt");
 					foreach (string i in surr1Info) {
 						fileWriter.WriteLine(i);
 					}
@@ -533,7 +532,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (surr2Changed) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\events\surrender_2.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Events\surrender_2.txt");
 					foreach (string i in surr2Info) {
 						fileWriter.WriteLine(i);
 					}
@@ -547,7 +546,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (terrChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\events\territory.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Events\territory.txt");
 					foreach (string i in terrInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -561,7 +560,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (unitChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\events\unit.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Events\unit.txt");
 					foreach (string i in unitInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -575,7 +574,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (vicChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\events\victory.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Events\victory.txt");
 					foreach (string i in vicInfo) {
 						fileWriter.WriteLine(i);
 					}
@@ -589,7 +588,7 @@ namespace SC2WW_Script_Editor {
 					fileWriter.Close();
 				}
 				if (warChanged) {
-					fileWriter = new StreamWriter(loadedCampaign + @"\scripts\events\war_entry.txt");
+					fileWriter = new StreamWriter(loadedCampaign + @"\Scripts\Events\war_entry.txt");
 					foreach (string i in warInfo) {
 						fileWriter.WriteLine(i);
 					}

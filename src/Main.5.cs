@@ -194,8 +194,8 @@ namespace SC2WW_Script_Editor
 			ofd.Title = promptMessage;
 			if (ofd.ShowDialog() == DialogResult.OK)
 			{
-				// Only the file name after the last backslash is stored, not the folder path.
-				string selectedFile = ofd.FileName.Substring(ofd.FileName.LastIndexOf("\\") + 1);
+				// Only the file name after the last backslash or slash is stored, not the folder path.
+				string selectedFile = ofd.FileName.Substring(ofd.FileName.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                 // The name is added even when it is already listed. FindStringExact returns the
                 // first match, so a repeated name selects the earlier item.
                 cboData1.Items.Add(selectedFile);

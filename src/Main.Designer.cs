@@ -71,7 +71,7 @@ namespace SC2WW_Script_Editor
 				{
 					if(previousCampaign != "" && previousCampaign != null)
 					{
-						DirectoryInfo currentDirectory = new DirectoryInfo(previousCampaign + @"\scripts");
+						DirectoryInfo currentDirectory = new DirectoryInfo(previousCampaign + @"\Scripts");
 						
 						if(currentDirectory.Exists)
 						{
@@ -371,7 +371,7 @@ namespace SC2WW_Script_Editor
 			suplInfo = Util.readScriptInfo(@"resources\supply.txt");
 			surr1Info = Util.readScriptInfo(@"resources\surrender_1.txt");
 			surr2Info = Util.readScriptInfo(@"resources\surrender_2.txt");
-			terrInfo = Util.readScriptInfo(@"resources\surrender_1.txt");
+			terrInfo = Util.readScriptInfo(@"resources\territory.txt");
 			unitInfo = Util.readScriptInfo(@"resources\unit.txt");
 			vicInfo = Util.readScriptInfo(@"resources\victory.txt");
 			warInfo = Util.readScriptInfo(@"resources\war_entry.txt");

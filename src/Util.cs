@@ -1390,8 +1390,6 @@ namespace SC2WW_Script_Editor
             // campaign folder.
             if (campaignName != "(new blank script set)")
             {
-                // readAllScriptFiles spells this folder "scripts". Windows paths are not
-                // case-sensitive, so both refer to the same folder.
                 campaignName = campaignName + "\\Scripts";
                 treeView1.Nodes.Clear();
 
@@ -1407,6 +1405,8 @@ namespace SC2WW_Script_Editor
 
                     String[] files;
                     files = Directory.GetFiles(campaignName + "\\Ai");
+                    // Sorted by name, so the nodes stand in the order ListScripts indexes them.
+                    Array.Sort(files, StringComparer.OrdinalIgnoreCase);
                     if (files.Length > 0)
                     {
                         for (int i = 0; i < files.Length; i++)
@@ -1432,6 +1432,8 @@ namespace SC2WW_Script_Editor
                     // Reached only if the Ai folder was read without error. A missing Ai folder
                     // leaves EVENTS without children as well.
                     files = Directory.GetFiles(campaignName + "\\Events");
+                    // Sorted by name, so the nodes stand in the order ListScripts indexes them.
+                    Array.Sort(files, StringComparer.OrdinalIgnoreCase);
                     if (files.Length > 0)
                     {
                         for (int i = 0; i < files.Length; i++)
@@ -1504,7 +1506,7 @@ namespace SC2WW_Script_Editor
             {
                 String[] files;
 
-                files = Directory.GetFiles(campaignName + "\\scripts\\Ai");
+                files = Directory.GetFiles(campaignName + "\\Scripts\\Ai");
                 if (files.Length > 0)
                 {
                     for (int i = 0; i < files.Length; i++)
@@ -1514,7 +1516,7 @@ namespace SC2WW_Script_Editor
                     }
                 }
 
-                files = Directory.GetFiles(campaignName + "\\scripts\\Events");
+                files = Directory.GetFiles(campaignName + "\\Scripts\\Events");
                 if (files.Length > 0)
                 {
                     for (int i = 0; i < files.Length; i++)
@@ -1547,9 +1549,9 @@ namespace SC2WW_Script_Editor
 
             try
             {
-                // Position of the last backslash, used to cut the file name out of the path. It is
-                // -1 if the path has no backslash.
-                int start = fileName.LastIndexOf("\\");
+                // Position of the last backslash or slash, used to cut the file name out of the
+                // path. It is -1 if the path has neither.
+                int start = fileName.LastIndexOfAny(new char[] { '\\', '/' });
 
                 using (StreamReader sr = new StreamReader(fileName))
                 {
@@ -1577,10 +1579,10 @@ namespace SC2WW_Script_Editor
                             if (aIn.Substring(0, 1) == "{")
                             {
                                 // The script type comes from the file name, not from the file's
-                                // contents. Length - start - 5 drops the backslash and a
+                                // contents. Length - start - 5 drops the separator and a
                                 // four-character extension. For "...\Ai\purchase.txt" the part
-                                // after the backslash is 12 characters long, so 8 are kept and the
-                                // type is "PURCHASE". With no backslash in the path, start is -1
+                                // after the separator is 12 characters long, so 8 are kept and the
+                                // type is "PURCHASE". With no separator in the path, start is -1
                                 // and the whole name minus its last four characters is used. The
                                 // type is set at the "{" line, before any tag line of this block
                                 // is read, because the ANTI_TANK, ARTILLERY and ROCKETS branches
