@@ -89,7 +89,7 @@ namespace SC2WW_Script_Editor {
             updateData();
             // GET raw data
             List<string> rd = currentScript.rawData();
-            txtRawData.Lines = null; // CLEAR
+            txtRawData.Clear(); // CLEAR
             txtRawData.Lines = rd.ToArray();
         } 
 

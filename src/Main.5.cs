@@ -601,7 +601,7 @@ namespace SC2WW_Script_Editor
 					{
 						updateData();
 						List<string> value = currentScript.rawData();
-						txtRawData.Lines = null;
+						txtRawData.Clear();
 						txtRawData.Lines = value.ToArray();
 					}
 					
@@ -1080,7 +1080,7 @@ namespace SC2WW_Script_Editor
 			// Lines is set to null first so the raw text box is fully reset before the new lines
 			// are assigned.
 			List<string> value = currentScript.rawData();
-			txtRawData.Lines = null;
+			txtRawData.Clear();
 			txtRawData.Lines = value.ToArray();
 			// The index is captured before Rows.Clear, because clearing the grid detaches the old
 			// currentRow. If the list shrank, the selection is clamped to the last row: with

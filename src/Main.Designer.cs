@@ -519,7 +519,7 @@ namespace SC2WW_Script_Editor
 					
 					List<string> rawData = currentScript.rawData();
 					
-					txtRawData.Lines = null;
+					txtRawData.Clear();
 					txtRawData.Lines = rawData.ToArray();
 				}
 				
@@ -541,7 +541,7 @@ namespace SC2WW_Script_Editor
 		
 				Util.PopulateDatagrid(dataGridViewScript, currentScript);
 				
-				txtInfo.Lines = null;
+				txtInfo.Clear();
 				scriptType = currentScript.scriptType;
 				
 				switch(currentScript.scriptType)
@@ -638,7 +638,7 @@ namespace SC2WW_Script_Editor
 				
 				List<string> rawData = currentScript.rawData();
 				
-				txtRawData.Lines = null;
+				txtRawData.Clear();
 				
 				txtRawData.Lines = rawData.ToArray();
 				
