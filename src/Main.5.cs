@@ -1077,8 +1077,8 @@ namespace SC2WW_Script_Editor
 				{warChanged = true; break;}
 			}
 			scriptChanged = true;
-			// Lines is set to null first so the raw text box is fully reset before the new lines
-			// are assigned.
+			// The raw text box is cleared first so it is fully reset before the new lines are
+			// assigned.
 			List<string> value = currentScript.rawData();
 			txtRawData.Clear();
 			txtRawData.Lines = value.ToArray();
