@@ -3010,7 +3010,7 @@ namespace SC2WW_Script_Editor
                     myRows.Add("AI type this event applies to", getAI(currentScript.ai));
                     myRows.Add("Country", getCountryName(currentScript.countryId));
                     myRows.Add("Transfer country", getCountryName(currentScript.transferId));
-                    myRows.Add("Surrendered to", getCountryName(currentScript.surrenderedTo));
+                    myRows.Add("Surrendered to", GetAlignment(currentScript.surrenderedTo));
                     myRows.Add("Trigger percentage", currentScript.trigger);
 
                     i = 0;
