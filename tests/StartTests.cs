@@ -1,3 +1,6 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace SC2WW_Script_Editor.Tests
@@ -5,11 +8,23 @@ namespace SC2WW_Script_Editor.Tests
     public class StartTests
     {
         [Fact]
-        public void MainWindowOpens()
+        public void MainWindowOpensWithRecentCampaigns()
         {
-            using (var form = new Main())
+            string campaign = Ui.CopyCampaign();
+            string saved = File.ReadAllText(@"resources/config.dat");
+            File.WriteAllLines(@"resources/config.dat", new[] { campaign, "/no/such/campaign", campaign });
+            try
             {
-                Assert.NotNull(form);
+                using (Main main = new Main())
+                {
+                    main.Show();
+                    ToolStripMenuItem recent = Ui.Get<ToolStripMenuItem>(main, "recentScriptsToolStripsMenuItem");
+                    Assert.Equal(new[] { campaign }, recent.DropDownItems.Cast<ToolStripItem>().Select(item => item.Text));
+                }
+            }
+            finally
+            {
+                File.WriteAllText(@"resources/config.dat", saved);
             }
         }
     }
