@@ -112,6 +112,8 @@ namespace SC2WW_Script_Editor.Tests
             Get<Button>(main, "cmdUpdate").PerformClick();
         }
 
+        static readonly System.Collections.Generic.HashSet<Form> answered = new System.Collections.Generic.HashSet<Form>();
+
         /// <summary>
         /// Answers the next modal window (a message box or dialog) the way a user would: act
         /// on it, then close it with the given result.
@@ -121,9 +123,10 @@ namespace SC2WW_Script_Editor.Tests
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (sender, e) =>
             {
-                Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal);
+                Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal && !answered.Contains(form));
                 if (modal == null) return;
                 timer.Dispose();
+                answered.Add(modal);
                 if (act != null) act(modal);
                 modal.DialogResult = result;
             };
