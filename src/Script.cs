@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace SC2WW_Script_Editor
 {
@@ -958,117 +959,17 @@ namespace SC2WW_Script_Editor
             // but each list would still be shared and is replaced by a copy below.
             Script clone = (Script)MemberwiseClone();
 
-            clone.goalPosition = new List<string>(goalPosition);
-            clone.friendlyPosition = new List<string>(friendlyPosition);
-            clone.variableCondition = new List<string>(variableCondition);
-            clone.tacticalCondition = new List<string>(tacticalCondition);
-            clone.activatePosition = new List<string>(activatePosition);
-            clone.cancelPosition = new List<string>(cancelPosition);
-            clone.edge = new List<string>(edge);
-            clone.conditionPosition = new List<string>(conditionPosition);
-            clone.waypoint = new List<string>(waypoint);
-            clone.startPosition = new List<string>(startPosition);
-            clone.finishPosition = new List<string>(finishPosition);
-            clone.mapPosition = new List<string>(mapPosition);
-            clone.resource = new List<string>(resource);
-            clone.destinationResource = new List<string>(destinationResource);
-            clone.unit = new List<string>(unit);
-
-            clone.scriptInfo = new ArrayList(scriptInfo);
-            clone.nameComment = new ArrayList(nameComment);
-            clone.popupComment = new ArrayList(popupComment);
-            clone.flagComment = new ArrayList(flagComment);
-            clone.typeComment = new ArrayList(typeComment);
-            clone.countryIdComment = new ArrayList(countryIdComment);
-            clone.imageComment = new ArrayList(imageComment);
-            clone.soundComment = new ArrayList(soundComment);
-            clone.triggerComment = new ArrayList(triggerComment);
-            clone.levelComment = new ArrayList(levelComment);
-            clone.sizeComment = new ArrayList(sizeComment);
-            clone.buildLengthComment = new ArrayList(buildLengthComment);
-            clone.lengthComment = new ArrayList(lengthComment);
-            clone.goalPositionComment = new ArrayList(goalPositionComment);
-            clone.dateComment = new ArrayList(dateComment);
-            clone.stealComment = new ArrayList(stealComment);
-            clone.friendlyPositionComment = new ArrayList(friendlyPositionComment);
-            clone.variableConditionComment = new ArrayList(variableConditionComment);
-            clone.tacticalConditionComment = new ArrayList(tacticalConditionComment);
-            clone.activatePositionComment = new ArrayList(activatePositionComment);
-            clone.cancelPositionComment = new ArrayList(cancelPositionComment);
-            clone.diplomacyIdComment = new ArrayList(diplomacyIdComment);
-            clone.edgeComment = new ArrayList(edgeComment);
-            clone.hqComment = new ArrayList(hqComment);
-            clone.corpsComment = new ArrayList(corpsComment);
-            clone.armyComment = new ArrayList(armyComment);
-            clone.commandoComment = new ArrayList(commandoComment);
-            clone.engineerComment = new ArrayList(engineerComment);
-            clone.paratroopsComment = new ArrayList(paratroopsComment);
-            clone.antiTankComment = new ArrayList(antiTankComment);
-            clone.atComment = new ArrayList(atComment);
-            clone.antiAirComment = new ArrayList(antiAirComment);
-            clone.artilleryComment = new ArrayList(artilleryComment);
-            clone.artyComment = new ArrayList(artyComment);
-            clone.rocketsComment = new ArrayList(rocketsComment);
-            clone.rocketsResearchComment = new ArrayList(rocketsResearchComment);
-            clone.tankGroupComment = new ArrayList(tankGroupComment);
-            clone.airFleetComment = new ArrayList(airFleetComment);
-            clone.tacticalBombersComment = new ArrayList(tacticalBombersComment);
-            clone.strategicBombersComment = new ArrayList(strategicBombersComment);
-            clone.battleshipComment = new ArrayList(battleshipComment);
-            clone.cruiserComment = new ArrayList(cruiserComment);
-            clone.destroyerComment = new ArrayList(destroyerComment);
-            clone.carrierComment = new ArrayList(carrierComment);
-            clone.subComment = new ArrayList(subComment);
-            clone.infComment = new ArrayList(infComment);
-            clone.htankComment = new ArrayList(htankComment);
-            clone.jetComment = new ArrayList(jetComment);
-            clone.hbomberComment = new ArrayList(hbomberComment);
-            clone.gunRadarComment = new ArrayList(gunRadarComment);
-            clone.lrAirComment = new ArrayList(lrAirComment);
-            clone.advSubComment = new ArrayList(advSubComment);
-            clone.motComment = new ArrayList(motComment);
-            clone.aswComment = new ArrayList(aswComment);
-            clone.aaRadarComment = new ArrayList(aaRadarComment);
-            clone.amphComment = new ArrayList(amphComment);
-            clone.intelComment = new ArrayList(intelComment);
-            clone.infraComment = new ArrayList(infraComment);
-            clone.prodComment = new ArrayList(prodComment);
-            clone.industComment = new ArrayList(industComment);
-            clone.aiComment = new ArrayList(aiComment);
-            clone.activationComment = new ArrayList(activationComment);
-            clone.conditionComment = new ArrayList(conditionComment);
-            clone.conditionPositionComment = new ArrayList(conditionPositionComment);
-            clone.transferIdComment = new ArrayList(transferIdComment);
-            clone.countryIdTriggerComment = new ArrayList(countryIdTriggerComment);
-            clone.transferIdTriggerComment = new ArrayList(transferIdTriggerComment);
-            clone.waypointComment = new ArrayList(waypointComment);
-            clone.percentageComment = new ArrayList(percentageComment);
-            clone.maxPercentageComment = new ArrayList(maxPercentageComment);
-            clone.springReductionComment = new ArrayList(springReductionComment);
-            clone.summerReductionComment = new ArrayList(summerReductionComment);
-            clone.fallReductionComment = new ArrayList(fallReductionComment);
-            clone.winterReductionComment = new ArrayList(winterReductionComment);
-            clone.sourcePortComment = new ArrayList(sourcePortComment);
-            clone.destinationPortComment = new ArrayList(destinationPortComment);
-            clone.landPercentageComment = new ArrayList(landPercentageComment);
-            clone.navalPercentageComment = new ArrayList(navalPercentageComment);
-            clone.delayComment = new ArrayList(delayComment);
-            clone.failedDelayComment = new ArrayList(failedDelayComment);
-            clone.startPositionComment = new ArrayList(startPositionComment);
-            clone.finishPositionComment = new ArrayList(finishPositionComment);
-            clone.partisanFlagComment = new ArrayList(partisanFlagComment);
-            clone.addUnitComment = new ArrayList(addUnitComment);
-            clone.disruptionRangeComment = new ArrayList(disruptionRangeComment);
-            clone.mapPositionComment = new ArrayList(mapPositionComment);
-            clone.resourceComment = new ArrayList(resourceComment);
-            clone.sourcePositionComment = new ArrayList(sourcePositionComment);
-            clone.seasonFlagComment = new ArrayList(seasonFlagComment);
-            clone.destinationResourceComment = new ArrayList(destinationResourceComment);
-            clone.surrenderedToComment = new ArrayList(surrenderedToComment);
-            clone.unitComment = new ArrayList(unitComment);
-            clone.alignmentComment = new ArrayList(alignmentComment);
-            clone.fullResearchComment = new ArrayList(fullResearchComment);
-            clone.displayOrderComment = new ArrayList(displayOrderComment);
+            foreach (FieldInfo field in typeof(Script).GetFields())
+            {
+                if (field.FieldType == typeof(List<string>))
+                {
+                    field.SetValue(clone, new List<string>((List<string>)field.GetValue(this)));
+                }
+                else if (field.FieldType == typeof(ArrayList))
+                {
+                    field.SetValue(clone, new ArrayList((ArrayList)field.GetValue(this)));
+                }
+            }
 
             return clone;
         }
