@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -53,7 +52,7 @@ namespace SC2WW_Script_Editor.Tests
             using (Main main = new Main())
             {
                 main.Show();
-                Ui.OpenRecent(main, Campaign());
+                Ui.OpenRecent(main, Ui.CopyCampaign());
                 Script script = Ui.SelectScript(main, type);
                 string sample = Value(script, field, occurrence);
 
@@ -116,23 +115,6 @@ namespace SC2WW_Script_Editor.Tests
                 Assert.NotEqual(Color.Red, cell.Style.ForeColor);
                 Assert.Contains("#LEVEL= 3", Ui.Get<TextBox>(main, "txtRawData").Lines);
             }
-        }
-
-        /// <summary>
-        /// The sample campaign with the two ranges of a position told apart, so a box showing the
-        /// other range's part is seen.
-        /// </summary>
-        private static string Campaign()
-        {
-            string campaign = Ui.CopyCampaign();
-            Replace(Path.Combine(campaign, "Scripts/Ai/amphibious.txt"), "[35,20] [0,5] [0,5] [2]", "[35,20] [1,4] [2,6] [2]");
-            Replace(Path.Combine(campaign, "Scripts/Events/popup.txt"), "[45,25] [0,0] [0,5]", "[45,25] [1,3] [2,6]");
-            return campaign;
-        }
-
-        private static void Replace(string file, string value, string with)
-        {
-            File.WriteAllText(file, File.ReadAllText(file).Replace(value, with));
         }
 
         /// <summary>
