@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
@@ -222,6 +223,11 @@ namespace SC2WW_Script_Editor
         #endregion
 
         #region Create
+        // The event types: only their scripts have image and sound tags.
+        private static readonly string[] eventTypes = { "ACTIVATION_1", "ACTIVATION_2", "ACTIVATION_3",
+            "ANNEXATION", "CONVOY", "FREE_UNIT", "NAVAL_LOOP", "PARTISAN", "POPUP", "RESOURCE", "STRENGTH",
+            "SUPPLY", "SURRENDER_1", "SURRENDER_2", "TERRITORY", "UNIT", "VICTORY", "WAR_ENTRY" };
+
         /// <summary>
         /// An empty script: every tag "", every list empty. readScriptFile fills it line by line.
         /// </summary>
@@ -245,29 +251,10 @@ namespace SC2WW_Script_Editor
             type = "0";
 
             // Only event types have image and sound tags.
-            switch (scriptType)
+            if (Array.IndexOf(eventTypes, scriptType) != -1)
             {
-                case "ACTIVATION_1":
-                case "ACTIVATION_2":
-                case "ACTIVATION_3":
-                case "ANNEXATION":
-                case "CONVOY":
-                case "FREE_UNIT":
-                case "NAVAL_LOOP":
-                case "PARTISAN":
-                case "POPUP":
-                case "RESOURCE":
-                case "STRENGTH":
-                case "SUPPLY":
-                case "SURRENDER_1":
-                case "SURRENDER_2":
-                case "TERRITORY":
-                case "UNIT":
-                case "VICTORY":
-                case "WAR_ENTRY":
-                    image = "image.bmp";
-                    sound = "sound.wav";
-                    break;
+                image = "image.bmp";
+                sound = "sound.wav";
             }
 
             switch (scriptType)
@@ -585,29 +572,11 @@ namespace SC2WW_Script_Editor
             addTag(raw, "#NAME=", name, nameComment);
             addTag(raw, "#POPUP=", popUp, popupComment);
 
-            switch (scriptType)
+            // Only event types have image and sound tags.
+            if (Array.IndexOf(eventTypes, scriptType) != -1)
             {
-                case "ACTIVATION_1":
-                case "ACTIVATION_2":
-                case "ACTIVATION_3":
-                case "ANNEXATION":
-                case "CONVOY":
-                case "FREE_UNIT":
-                case "NAVAL_LOOP":
-                case "PARTISAN":
-                case "POPUP":
-                case "RESOURCE":
-                case "STRENGTH":
-                case "SUPPLY":
-                case "SURRENDER_1":
-                case "SURRENDER_2":
-                case "TERRITORY":
-                case "UNIT":
-                case "VICTORY":
-                case "WAR_ENTRY":
-                    addTag(raw, "#IMAGE=", image, imageComment);
-                    addTag(raw, "#SOUND=", sound, soundComment);
-                    break;
+                addTag(raw, "#IMAGE=", image, imageComment);
+                addTag(raw, "#SOUND=", sound, soundComment);
             }
 
             addTag(raw, "#FLAG=", flag, flagComment);
