@@ -122,7 +122,7 @@ namespace SC2WW_Script_Editor
 					{
 						saveScripts(loadedCampaign);
 						
-						Application.Exit();
+						Close();
 					}
 					else
 					{
@@ -161,19 +161,19 @@ namespace SC2WW_Script_Editor
 							{
 								saveScripts(loadedCampaign);
 								
-								Application.Exit();
+								Close();
 							}
 						}
 					}
 				}
 				else if(result == DialogResult.No)
 				{
-					Application.Exit();
+					Close();
 				}
 			}
 			else
 			{
-				Application.Exit();
+				Close();
 			}
 		}
 		

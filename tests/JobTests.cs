@@ -253,7 +253,7 @@ namespace SC2WW_Script_Editor.Tests
             {
                 string campaign;
                 Main main = Open(out campaign);
-                main.Close();
+                Click(main, "exitToolStripMenuItem");
                 Assert.Equal(new[] { campaign, older }, File.ReadAllLines(@"resources/config.dat"));
             }
             finally
