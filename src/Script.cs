@@ -223,7 +223,7 @@ namespace SC2WW_Script_Editor
         #endregion
 
         #region Create
-        // The event types: only their scripts have image and sound tags.
+        // The event types: only their scripts have image, sound and AI tags.
         private static readonly string[] eventTypes = { "ACTIVATION_1", "ACTIVATION_2", "ACTIVATION_3",
             "ANNEXATION", "CONVOY", "FREE_UNIT", "NAVAL_LOOP", "PARTISAN", "POPUP", "RESOURCE", "STRENGTH",
             "SUPPLY", "SURRENDER_1", "SURRENDER_2", "TERRITORY", "UNIT", "VICTORY", "WAR_ENTRY" };
@@ -250,11 +250,21 @@ namespace SC2WW_Script_Editor
             flag = "0";
             type = "0";
 
-            // Only event types have image and sound tags.
+            // Only event types have image, sound and AI tags; every AI type has the same five
+            // repeatable condition tags.
             if (Array.IndexOf(eventTypes, scriptType) != -1)
             {
                 image = "image.bmp";
                 sound = "sound.wav";
+                ai = "0";
+            }
+            else
+            {
+                friendlyPosition.Add("0,0");
+                variableCondition.Add("1 [0] [0] [0]");
+                tacticalCondition.Add("0,0 [0]");
+                activatePosition.Add("0,0 [0,0] [0,0] [0]");
+                cancelPosition.Add("0,0 [0,0] [0,0] [0]");
             }
 
             switch (scriptType)
@@ -273,11 +283,6 @@ namespace SC2WW_Script_Editor
                     goalPosition.Add("0,0");
                     date = "1939/09/01";
                     steal = "0";
-                    friendlyPosition.Add("0,0");
-                    variableCondition.Add("1 [0] [0] [0]");
-                    tacticalCondition.Add("0,0 [0]");
-                    activatePosition.Add("0,0 [0,0] [0,0] [0]");
-                    cancelPosition.Add("0,0 [0,0] [0,0] [0]");
                     break;
                 case "DIPLOMACY":
                     countryId = "1";
@@ -285,11 +290,6 @@ namespace SC2WW_Script_Editor
                     level = "0";
                     diplomacyId = "1";
                     date = "1939/09/01";
-                    friendlyPosition.Add("0,0");
-                    variableCondition.Add("1 [0] [0] [0]");
-                    tacticalCondition.Add("0,0 [0]");
-                    activatePosition.Add("0,0 [0,0] [0,0] [0]");
-                    cancelPosition.Add("0,0 [0,0] [0,0] [0]");
                     break;
                 case "FLEET":
                     countryId = "1";
@@ -300,11 +300,6 @@ namespace SC2WW_Script_Editor
                     length = "0";
                     goalPosition.Add("0,0");
                     date = "1939/09/01";
-                    friendlyPosition.Add("0,0");
-                    variableCondition.Add("1 [0] [0] [0]");
-                    tacticalCondition.Add("0,0 [0]");
-                    activatePosition.Add("0,0 [0,0] [0,0] [0]");
-                    cancelPosition.Add("0,0 [0,0] [0,0] [0]");
                     break;
                 case "FORTIFICATION":
                     countryId = "1";
@@ -313,11 +308,6 @@ namespace SC2WW_Script_Editor
                     edge.Add("0");
                     goalPosition.Add("0,0");
                     date = "1939/09/01";
-                    friendlyPosition.Add("0,0");
-                    variableCondition.Add("1 [0] [0] [0]");
-                    tacticalCondition.Add("0,0 [0]");
-                    activatePosition.Add("0,0 [0,0] [0,0] [0]");
-                    cancelPosition.Add("0,0 [0,0] [0,0] [0]");
                     break;
                 case "GARRISON":
                     countryId = "1";
@@ -326,11 +316,6 @@ namespace SC2WW_Script_Editor
                     length = "0";
                     goalPosition.Add("0,0");
                     date = "1939/09/01";
-                    friendlyPosition.Add("0,0");
-                    variableCondition.Add("1 [0] [0] [0]");
-                    tacticalCondition.Add("0,0 [0]");
-                    activatePosition.Add("0,0 [0,0] [0,0] [0]");
-                    cancelPosition.Add("0,0 [0,0] [0,0] [0]");
                     break;
                 case "PURCHASE":
                     countryId = "1";
@@ -356,11 +341,6 @@ namespace SC2WW_Script_Editor
                     destroyer = "0 [0]";
                     sub = "0 [0]";
                     date = "1939/09/01";
-                    friendlyPosition.Add("0,0");
-                    variableCondition.Add("1 [0] [0] [0]");
-                    tacticalCondition.Add("0,0 [0]");
-                    activatePosition.Add("0,0 [0,0] [0,0] [0]");
-                    cancelPosition.Add("0,0 [0,0] [0,0] [0]");
                     break;
                 case "RESEARCH":
                     countryId = "1";
@@ -385,21 +365,14 @@ namespace SC2WW_Script_Editor
                     prod = "0 [0]";
                     indust = "0 [0]";
                     date = "1939/09/01";
-                    friendlyPosition.Add("0,0");
-                    variableCondition.Add("1 [0] [0] [0]");
-                    tacticalCondition.Add("0,0 [0]");
-                    activatePosition.Add("0,0 [0,0] [0,0] [0]");
-                    cancelPosition.Add("0,0 [0,0] [0,0] [0]");
                     break;
                 case "ACTIVATION_1":
-                    ai = "0";
                     countryId = "1";
                     trigger = "0";
                     activation = "[0,0] [1]";
                     condition = "0 [0] [1]";
                     break;
                 case "ACTIVATION_2":
-                    ai = "0";
                     countryId = "1";
                     trigger = "0";
                     date = "1939/09/01";
@@ -408,7 +381,6 @@ namespace SC2WW_Script_Editor
                     conditionPosition.Add("0,0 [0,0] [0,0] [1] [1]");
                     break;
                 case "ACTIVATION_3":
-                    ai = "0";
                     countryId = "1";
                     trigger = "0";
                     date = "1939/09/01";
@@ -416,14 +388,12 @@ namespace SC2WW_Script_Editor
                     variableCondition.Add("1 [0] [0] [0]");
                     break;
                 case "ANNEXATION":
-                    ai = "0";
                     countryId = "1";
                     transferId = "1";
                     trigger = "0";
                     date = "1939/09/01";
                     break;
                 case "CONVOY":
-                    ai = "0";
                     countryId = "1";
                     transferId = "1";
                     countryIdTrigger = "0";
@@ -439,7 +409,6 @@ namespace SC2WW_Script_Editor
                     waypoint.Add("0,0");
                     break;
                 case "FREE_UNIT":
-                    ai = "0";
                     countryId = "1";
                     transferId = "1";
                     trigger = "0";
@@ -447,7 +416,6 @@ namespace SC2WW_Script_Editor
                     navalPercentage = "0";
                     break;
                 case "NAVAL_LOOP":
-                    ai = "0";
                     countryId = "1";
                     trigger = "0";
                     delay = "0";
@@ -456,7 +424,6 @@ namespace SC2WW_Script_Editor
                     finishPosition.Add("0,0");
                     break;
                 case "PARTISAN":
-                    ai = "0";
                     countryId = "1";
                     trigger = "0";
                     partisanFlag = "1";
@@ -465,7 +432,6 @@ namespace SC2WW_Script_Editor
                     mapPosition.Add("0,0");
                     break;
                 case "POPUP":
-                    ai = "0";
                     countryId = "1";
                     displayOrder = "0";
                     trigger = "0";
@@ -474,7 +440,6 @@ namespace SC2WW_Script_Editor
                     conditionPosition.Add("0,0 [0,0] [0,0] [1] [1]");
                     break;
                 case "RESOURCE":
-                    ai = "0";
                     countryId = "1";
                     trigger = "0";
                     date = "1939/09/01";
@@ -482,7 +447,6 @@ namespace SC2WW_Script_Editor
                     conditionPosition.Add("0,0 [0,0] [0,0] [1] [1]");
                     break;
                 case "STRENGTH":
-                    ai = "0";
                     countryId = "1";
                     trigger = "0";
                     seasonFlag = "0";
@@ -490,7 +454,6 @@ namespace SC2WW_Script_Editor
                     mapPosition.Add("0,0 [0,0] [0,0] [1] [1]");
                     break;
                 case "SUPPLY":
-                    ai = "0";
                     countryId = "1";
                     trigger = "0";
                     seasonFlag = "0";
@@ -499,7 +462,6 @@ namespace SC2WW_Script_Editor
                     destinationResource.Add("0,0 [0,0]");
                     break;
                 case "SURRENDER_1":
-                    ai = "0";
                     countryId = "1";
                     transferId = "1";
                     surrenderedTo = "1";
@@ -507,7 +469,6 @@ namespace SC2WW_Script_Editor
                     mapPosition.Add("0,0");
                     break;
                 case "SURRENDER_2":
-                    ai = "0";
                     countryId = "1";
                     transferId = "1";
                     trigger = "0";
@@ -515,7 +476,6 @@ namespace SC2WW_Script_Editor
                     conditionPosition.Add("0,0 [0,0] [0,0] [1] [1]");
                     break;
                 case "TERRITORY":
-                    ai = "0";
                     countryId = "1";
                     transferId = "1";
                     trigger = "0";
@@ -523,7 +483,6 @@ namespace SC2WW_Script_Editor
                     mapPosition.Add("0,0");
                     break;
                 case "UNIT":
-                    ai = "0";
                     countryId = "1";
                     trigger = "0";
                     fullResearch = "0";
@@ -534,14 +493,12 @@ namespace SC2WW_Script_Editor
                     unit.Add("0 [0] [0] []");
                     break;
                 case "VICTORY":
-                    ai = "0";
                     trigger = "0";
                     alignment = "1";
                     date = "1939/09/01";
                     mapPosition.Add("0,0");
                     break;
                 case "WAR_ENTRY":
-                    ai = "0";
                     countryId = "1";
                     trigger = "0";
                     alignment = "1";
