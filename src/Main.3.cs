@@ -40,6 +40,14 @@ namespace SC2WW_Script_Editor
 					// than the text the combo box shows.
 					currentScript.displayOrder = txtData1.Text;
 				}
+				else if (currentRow.Cells[0].Value.ToString() == "Image")
+				{
+					currentScript.image = txtData1.Text;
+				}
+				else if (currentRow.Cells[0].Value.ToString() == "Sound")
+				{
+					currentScript.sound = txtData1.Text;
+				}
 				else if (currentRow.Cells[0].Value.ToString() == "Is this the default event?")
 				{
 					currentScript.flag = txtData1.Text;

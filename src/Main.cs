@@ -39,6 +39,8 @@ namespace SC2WW_Script_Editor
                 if (currentRow.Cells[0].Value.ToString() == "Name") { txtData1.Text = currentScript.name; }
                 else if (currentRow.Cells[0].Value.ToString() == "Popup text") { txtData1.Text = currentScript.popUp; }
                 else if (currentRow.Cells[0].Value.ToString() == "Display order") { txtData1.Text = currentScript.displayOrder; }
+                else if (currentRow.Cells[0].Value.ToString() == "Image") { txtData1.Text = currentScript.image; }
+                else if (currentRow.Cells[0].Value.ToString() == "Sound") { txtData1.Text = currentScript.sound; }
                 else if (currentRow.Cells[0].Value.ToString() == "Is this the default event?") { txtData1.Text = currentScript.flag; }
                 else if (currentRow.Cells[0].Value.ToString() == "Type of check") { txtData1.Text = currentScript.type; }
                 else if (currentRow.Cells[0].Value.ToString() == "Country") { txtData1.Text = currentScript.countryId; }
@@ -146,8 +148,7 @@ namespace SC2WW_Script_Editor
                 // txtData1 serves both the raw editor and the single-value fields, so its width,
                 // alignment and position are reset on each path. Here it starts at lblTag.Left,
                 // taking the space the tag label uses on the field path. Labels without a raw case
-                // above, such as Image and Sound, still get this layout, with txtData1 left as
-                // cleared.
+                // above still get this layout, with txtData1 left as cleared.
                 txtData1.Width = 400;
                 txtData1.Left = lblTag.Left;
                 // Only the raw path sets this Tag, to the string "1"; no branch on the field path

@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -99,7 +100,10 @@ namespace SC2WW_Script_Editor.Tests
             using (Main main = new Main())
             {
                 main.Show();
-                Ui.OpenRecent(main, Ui.CopyCampaign());
+                string campaign = Ui.CopyCampaign();
+                string annexation = Path.Combine(campaign, "Scripts", "Events", "annexation.txt");
+                File.WriteAllText(annexation, File.ReadAllText(annexation).Replace("#IMAGE=", "#IMAGE= ERROR"));
+                Ui.OpenRecent(main, campaign);
                 Script script = Ui.SelectScript(main, "FLEET");
 
                 Ui.ClickRow(main, Ui.RowOf(main, "Skill level"));
@@ -114,6 +118,14 @@ namespace SC2WW_Script_Editor.Tests
                 Assert.Equal("Intermediate", cell.Value);
                 Assert.NotEqual(Color.Red, cell.Style.ForeColor);
                 Assert.Contains("#LEVEL= 3", Ui.Get<TextBox>(main, "txtRawData").Lines);
+
+                // An Image value: the raw editor shows it, and Update stores what is typed.
+                script = Ui.SelectScript(main, "ANNEXATION");
+                Ui.ClickRow(main, Ui.RowOf(main, "Image"));
+                Assert.Equal("ERROR", Ui.Get<TextBox>(main, "txtData1").Text);
+                Ui.Type(main, "txtData1", "sample.bmp");
+                Ui.Update(main);
+                Assert.Equal("sample.bmp", script.image);
             }
         }
 

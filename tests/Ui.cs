@@ -107,9 +107,27 @@ namespace SC2WW_Script_Editor.Tests
             Call(main, handler + "Leave", box, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Clicks Update: focus moves to the button first, so the edited field is left.
+        /// </summary>
         public static void Update(Main main)
         {
-            Get<Button>(main, "cmdUpdate").PerformClick();
+            Button update = Get<Button>(main, "cmdUpdate");
+            update.Focus();
+            update.PerformClick();
+        }
+
+        /// <summary>
+        /// Answers the next folder picker with the given folder, then the message box that
+        /// follows it with the given result.
+        /// </summary>
+        public static void PickFolder(Main main, string folder, DialogResult then)
+        {
+            Answer(DialogResult.OK, picker =>
+            {
+                Get<FolderBrowserDialog>(main, "folderBrowserDialog").SelectedPath = folder;
+                Answer(then);
+            });
         }
 
         static readonly System.Collections.Generic.HashSet<Form> answered = new System.Collections.Generic.HashSet<Form>();
