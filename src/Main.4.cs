@@ -106,8 +106,8 @@ namespace SC2WW_Script_Editor {
         /// <summary>
         /// Splits colScripts by scriptType into one list per category and writes each changed
         /// category to its text file under Scripts\Ai or Scripts\Events of the loadedCampaign
-        /// field. Save As sets that field before calling here. The wait cursor stays on until the
-        /// finally block restores it.
+        /// field. Save As sets that field, and flags every category, before calling here. The
+        /// wait cursor stays on until the finally block restores it.
         /// </summary>
         private void saveScripts(string loadedcampaign) {
             List<Script> amphibious = new List<Script>();
@@ -601,13 +601,10 @@ namespace SC2WW_Script_Editor {
 					}
 					fileWriter.Close();
 				}
-				// scriptChanged is cleared only when every flagged file was written without an
-				// exception; on failure it stays set and the error is shown below.
+				// scriptChanged and the category flags are cleared only when every flagged file
+				// was written without an exception; on failure they stay set, so saving again
+				// writes the same files, and the error is shown below.
 				scriptChanged = false;
-			} catch(Exception x) {
-				MessageBox.Show("An error occured whil saving script.\nThe Error message was:\n" + x.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-			} finally {
-				// RESET,just in case.
 				ampChanged = false;
 				ampMinorChanged = false;
 				diploChanged = false;
@@ -637,7 +634,13 @@ namespace SC2WW_Script_Editor {
 				unitChanged = false;
 				vicChanged = false;
 				warChanged = false;
-
+			} catch(Exception x) {
+				MessageBox.Show("An error occured whil saving script.\nThe Error message was:\n" + x.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			} finally {
+				// A file left open by an exception is closed; closing a closed one does nothing.
+				if (fileWriter != null) {
+					fileWriter.Close();
+				}
 				Cursor = Cursors.Default;
 			}
 		}
@@ -650,28 +653,34 @@ namespace SC2WW_Script_Editor {
             folderBrowserDialog.SelectedPath = loadedCampaign;
             folderBrowserDialog.Description = "Select a campaign folder (e.g. \"_my campaign\")";
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK) {
-                // saveScripts writes under this field, so it is set here, before the checks and
-                // the call below.
-                loadedCampaign = folderBrowserDialog.SelectedPath;
+                // The chosen folder becomes the campaign only once the checks below accept it.
+                string selectedFolder = folderBrowserDialog.SelectedPath;
                 try {
                     // Lists only immediate subfolders named Scripts, matched without regard to
                     // case on Windows. One match is the expected campaign layout, none lets the
                     // user decide, and more than one refuses the save.
-                    string[] directories = System.IO.Directory.GetDirectories(loadedCampaign, "Scripts");
+                    string[] directories = System.IO.Directory.GetDirectories(selectedFolder, "Scripts");
                     if (directories.Length == 1) {
                         goodSave = true;
                     } else if (directories.Length < 1) {
-                        if (MessageBox.Show(loadedCampaign + " doesn't seems to contain a script folder.\nDo you still want to save it here?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
+                        if (MessageBox.Show(selectedFolder + " doesn't seems to contain a script folder.\nDo you still want to save it here?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
                             goodSave = true;
                         }
                     } else {
-                        MessageBox.Show(loadedCampaign + " contains multiple script subfolders.\nCannot save here.");
+                        MessageBox.Show(selectedFolder + " contains multiple script subfolders.\nCannot save here.");
                     }
                 } catch (Exception x) {
                     MessageBox.Show("Error " + x.Message + " when trying to save. Please try again.", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     goodSave = false;
                 }
                 if (goodSave) {
+                    // saveScripts writes under loadedCampaign, so it is set here. Every category
+                    // is flagged, so the new folder gets the whole campaign, not only the edits.
+                    loadedCampaign = selectedFolder;
+                    ampChanged = ampMinorChanged = diploChanged = fleetChanged = fortChanged = garChanged = offChanged = purChanged = true;
+                    resChanged = tranChanged = tranMinorChanged = act1Changed = act2Changed = act3Changed = annChanged = convChanged = true;
+                    freeChanged = navalChanged = partChanged = popChanged = resoChanged = strChanged = suplChanged = surr1Changed = true;
+                    surr2Changed = terrChanged = unitChanged = vicChanged = warChanged = true;
                     saveScripts(loadedCampaign);
                     // After a save into the chosen folder, the status bar and the Save command
                     // point at it, so later plain saves go there too.

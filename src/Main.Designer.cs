@@ -65,7 +65,13 @@ namespace SC2WW_Script_Editor
 			
 			bool duplicateLine = false;
 			
-			using (StreamReader sr = new StreamReader(@"resources\config.dat")) 
+			// Read from where Main_FormClosed writes it. Before the first close there is none yet.
+			if(!File.Exists(Application.StartupPath + "\\resources\\config.dat"))
+			{
+				return;
+			}
+			
+			using (StreamReader sr = new StreamReader(Application.StartupPath + "\\resources\\config.dat")) 
 			{
 				while ((previousCampaign = sr.ReadLine()) != null) 
 				{
@@ -137,9 +143,9 @@ namespace SC2WW_Script_Editor
 						
 						if(folderBrowserDialog.ShowDialog() == DialogResult.OK)
 						{
-							loadedCampaign = folderBrowserDialog.SelectedPath;
+							string selectedFolder = folderBrowserDialog.SelectedPath;
 							
-							string[] campaignsFolder = Directory.GetDirectories(loadedCampaign, "Scripts");
+							string[] campaignsFolder = Directory.GetDirectories(selectedFolder, "Scripts");
 							
 							if(campaignsFolder.Length == 1)
 							{
@@ -147,18 +153,20 @@ namespace SC2WW_Script_Editor
 							}
 							else if(campaignsFolder.Length < 1)
 							{
-								if(MessageBox.Show(loadedCampaign + " doesn't seems to contain a script folder.\n" + "Do you still want to save it here?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+								if(MessageBox.Show(selectedFolder + " doesn't seems to contain a script folder.\n" + "Do you still want to save it here?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 								{
 									canClose = true;
 								}
 							}
 							else if(campaignsFolder.Length > 1)
 							{
-								MessageBox.Show(loadedCampaign + " contains multiple script subfolders.\n" + "Cannot save here.");
+								MessageBox.Show(selectedFolder + " contains multiple script subfolders.\n" + "Cannot save here.");
 							}
 							
 							if(canClose)
 							{
+								loadedCampaign = selectedFolder;
+								
 								saveScripts(loadedCampaign);
 								
 								Close();
@@ -229,7 +237,7 @@ namespace SC2WW_Script_Editor
 				
 				if(loadedCampaign != "")
 				{
-					if(loadedCampaign.Contains(@"Scripts"))
+					if(loadedCampaign.EndsWith(@"\Scripts"))
 					{
 						loadedCampaign = loadedCampaign.Substring(0, loadedCampaign.Length - 8);
 					}
@@ -250,21 +258,26 @@ namespace SC2WW_Script_Editor
 				
 				folderBrowserDialog.Description = "Select a campaign folder (e.g. \"_my campaign\")";
 				
+				string selectedFolder;
+				
 				if(folderBrowserDialog.ShowDialog() == DialogResult.OK)
 				{
-					loadedCampaign = folderBrowserDialog.SelectedPath;
+					selectedFolder = folderBrowserDialog.SelectedPath;
 				}
 				else
 				{
-					loadedCampaign = "";
+					selectedFolder = "";
 				}
 				
-				if(loadedCampaign != "")
+				// A cancelled or refused folder leaves the loaded campaign as it is.
+				if(selectedFolder != "")
 				{
-					string[] campaignsFolder = Directory.GetDirectories(loadedCampaign, "Scripts");	
+					string[] campaignsFolder = Directory.GetDirectories(selectedFolder, "Scripts");	
 					
 					if(campaignsFolder.Length == 1)
 					{
+						loadedCampaign = selectedFolder;
+						
 						ampChanged = false;
 						ampMinorChanged = false;
 					 	diploChanged = false;

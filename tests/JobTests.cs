@@ -181,9 +181,17 @@ namespace SC2WW_Script_Editor.Tests
                 Ui.ClickRow(main, Ui.RowOf(main, "Name"));
                 Ui.Type(main, "txtData1", "Renamed offensive");
                 Ui.Update(main);
+                // A write error (a folder stands where the file goes) is shown; once it is gone,
+                // saving again writes the file.
+                string file = Path.Combine(campaign, "Scripts", "Ai", "offensive.txt");
+                File.Delete(file);
+                Directory.CreateDirectory(file);
+                Ui.Answer(DialogResult.OK);
+                Click(main, "saveToolStripMenuItem");
+                Directory.Delete(file);
                 Click(main, "saveToolStripMenuItem");
 
-                string[] saved = File.ReadAllLines(Path.Combine(campaign, "Scripts", "Ai", "offensive.txt"));
+                string[] saved = File.ReadAllLines(file);
                 Assert.Equal(File.ReadAllLines(@"resources/offensive.txt").Concat(script.rawData()).Concat(new[] { "" }), saved);
                 Ui.OpenRecent(main, campaign);
                 Assert.Equal(new[] { "Renamed offensive" }, Children(main, "OFFENSIVE"));
@@ -199,12 +207,12 @@ namespace SC2WW_Script_Editor.Tests
             {
                 main.Show();
                 Click(main, "newToolStripMenuItem");
+                // Exit, Yes to saving, then No to saving where no Scripts is: the set stays new.
+                Ui.Answer(DialogResult.Yes, box => Ui.PickFolder(main, folder, DialogResult.No));
+                Click(main, "exitToolStripMenuItem");
+                Assert.Equal("(new blank script set)", Ui.Get<string>(main, "loadedCampaign"));
                 // The folder picker: the chosen folder, then Yes to saving where no Scripts is.
-                Ui.Answer(DialogResult.OK, picker =>
-                {
-                    Ui.Get<FolderBrowserDialog>(main, "folderBrowserDialog").SelectedPath = folder;
-                    Ui.Answer(DialogResult.Yes);
-                });
+                Ui.PickFolder(main, folder, DialogResult.Yes);
                 Click(main, "saveAsToolStripMenuItem");
                 // The new folder has no localization file: the warning is acknowledged.
                 Ui.Answer(DialogResult.OK);
@@ -215,6 +223,37 @@ namespace SC2WW_Script_Editor.Tests
                 Assert.Equal(29, scripts.Length);
                 Assert.All(scripts, script => Assert.Equal("(blank script)", script.Text));
                 Assert.Equal(29, Ui.Get<List<Script>>(main, "colScripts").Select(script => script.scriptType).Distinct().Count());
+            }
+        }
+
+        [Fact]
+        public void SaveAsWritesTheWholeCampaignOnlyIntoAnAcceptedFolder()
+        {
+            string campaign;
+            using (Main main = Open(out campaign))
+            {
+                Ui.SelectScript(main, "OFFENSIVE");
+                Ui.ClickRow(main, Ui.RowOf(main, "Name"));
+                Ui.Type(main, "txtData1", "Renamed offensive");
+                Ui.Update(main);
+
+                // No to saving where no Scripts is: plain Save still writes the loaded campaign.
+                string refused = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "refused-" + Guid.NewGuid().ToString("N"))).FullName;
+                Ui.PickFolder(main, refused, DialogResult.No);
+                Click(main, "saveAsToolStripMenuItem");
+                Click(main, "saveToolStripMenuItem");
+                Assert.False(Directory.Exists(Path.Combine(refused, "Scripts")));
+                Assert.Contains("#NAME= Renamed offensive", File.ReadAllLines(Path.Combine(campaign, "Scripts", "Ai", "offensive.txt")));
+
+                // An accepted folder gets every type's file, not only the edited one.
+                string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "copy-" + Guid.NewGuid().ToString("N"))).FullName;
+                Ui.PickFolder(main, folder, DialogResult.Yes);
+                Click(main, "saveAsToolStripMenuItem");
+                // The new folder has no localization file: the warning is acknowledged.
+                Ui.Answer(DialogResult.OK);
+                Ui.OpenRecent(main, folder);
+                Assert.Equal(new[] { "Sample fleet" }, Children(main, "FLEET"));
+                Assert.Equal(new[] { "Renamed offensive" }, Children(main, "OFFENSIVE"));
             }
         }
 

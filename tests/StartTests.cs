@@ -21,6 +21,14 @@ namespace SC2WW_Script_Editor.Tests
                     ToolStripMenuItem recent = Ui.Get<ToolStripMenuItem>(main, "recentScriptsToolStripsMenuItem");
                     Assert.Equal(new[] { campaign }, recent.DropDownItems.Cast<ToolStripItem>().Select(item => item.Text));
                 }
+
+                // A first start: no config file yet, and the Recent list is empty.
+                File.Delete(@"resources/config.dat");
+                using (Main main = new Main())
+                {
+                    main.Show();
+                    Assert.Empty(Ui.Get<ToolStripMenuItem>(main, "recentScriptsToolStripsMenuItem").DropDownItems);
+                }
             }
             finally
             {
