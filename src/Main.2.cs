@@ -207,6 +207,7 @@ namespace SC2WW_Script_Editor
         // currentScript.
         valueChanged = true;
       }
+      frm.Dispose();
     }
 
   }

@@ -671,9 +671,13 @@ namespace SC2WW_Script_Editor
 		{
 			if (cboData1.Items.Count > 0)
 			{
-				// After removal the combo text moves to the first remaining item. When nothing
-				// remains, the text is left unchanged.
-				cboData1.Items.RemoveAt(cboData1.FindStringExact(cboData1.Text));
+				// A text that names no item removes nothing. After removal the combo text moves to
+				// the first remaining item. When nothing remains, the text is left unchanged.
+				int index = cboData1.FindStringExact(cboData1.Text);
+				if (index != -1)
+				{
+					cboData1.Items.RemoveAt(index);
+				}
 				if (cboData1.Items.Count > 0)
 				{
 					cboData1.Text = cboData1.Items[0].ToString();

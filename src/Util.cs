@@ -3061,10 +3061,12 @@ namespace SC2WW_Script_Editor
                     myRows.Add("Trigger percentage", currentScript.trigger);
                     myRows.Add("Fully researched", getFlag(currentScript.fullResearch));
                     myRows.Add("Date", currentScript.date);
-                    // Only the first destination resource is shown, raw and unformatted. The
-                    // script must have at least one "#DESTINATION_RESOURCE=" line, or indexing [0]
-                    // throws.
-                    myRows.Add("Destination resource", currentScript.destinationResource[0].ToString());
+                    // Only the first destination resource is shown, raw and unformatted. A script
+                    // with no "#DESTINATION_RESOURCE=" line gets no such row.
+                    if (currentScript.destinationResource.Count > 0)
+                    {
+                        myRows.Add("Destination resource", currentScript.destinationResource[0].ToString());
+                    }
 
                     i = 0;
 
