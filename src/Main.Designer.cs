@@ -66,12 +66,14 @@ namespace SC2WW_Script_Editor
 			bool duplicateLine = false;
 			
 			// Read from where Main_FormClosed writes it. Before the first close there is none yet.
-			if(!File.Exists(Application.StartupPath + "\\resources\\config.dat"))
+			string configFile = Application.StartupPath + "\\resources\\config.dat";
+			
+			if(!File.Exists(configFile))
 			{
 				return;
 			}
 			
-			using (StreamReader sr = new StreamReader(Application.StartupPath + "\\resources\\config.dat")) 
+			using (StreamReader sr = new StreamReader(configFile)) 
 			{
 				while ((previousCampaign = sr.ReadLine()) != null) 
 				{
