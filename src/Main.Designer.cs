@@ -5,8 +5,6 @@ namespace SC2WW_Script_Editor
     using System.Collections;
     using System.ComponentModel;
     using System.IO;
-    using System.Media;
-    using System.Resources;
     using System.Windows.Forms;
 
     #endregion
@@ -83,7 +81,7 @@ namespace SC2WW_Script_Editor
         private ToolStripMenuItem cloneSelectedToolStripMenuItem;
         private ToolStripMenuItem deleteSelectedToolStripMenuItem;
         private ToolStripSeparator toolStripMenuItem3;
-        private ToolStripMenuItem recentScriptsToolStripsMenuItem;
+        private ToolStripMenuItem recentScriptsToolStripMenuItem;
         private ToolStripSeparator toolStripMenuItem5;
         private ToolStripSeparator toolStripMenuItem4;
         private ToolStripMenuItem aboutToolStripMenuItem;
@@ -209,7 +207,7 @@ namespace SC2WW_Script_Editor
             this.newToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
-            this.recentScriptsToolStripsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.recentScriptsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripSeparator();
             this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveAsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -314,7 +312,7 @@ namespace SC2WW_Script_Editor
             this.newToolStripMenuItem,
             this.openToolStripMenuItem,
             this.toolStripMenuItem3,
-            this.recentScriptsToolStripsMenuItem,
+            this.recentScriptsToolStripMenuItem,
             this.toolStripMenuItem4,
             this.saveToolStripMenuItem,
             this.saveAsToolStripMenuItem,
@@ -339,11 +337,11 @@ namespace SC2WW_Script_Editor
             //
             this.toolStripMenuItem3.Name = "toolStripMenuItem3";
             //
-            // recentScriptsToolStripsMenuItem
+            // recentScriptsToolStripMenuItem
             //
-            this.recentScriptsToolStripsMenuItem.Name = "recentScriptsToolStripsMenuItem";
-            this.recentScriptsToolStripsMenuItem.Text = "&Recent";
-            this.recentScriptsToolStripsMenuItem.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.recentScriptsToolStripMenuItem_DropDownItemClicked);
+            this.recentScriptsToolStripMenuItem.Name = "recentScriptsToolStripMenuItem";
+            this.recentScriptsToolStripMenuItem.Text = "&Recent";
+            this.recentScriptsToolStripMenuItem.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.recentScriptsToolStripMenuItem_DropDownItemClicked);
             //
             // toolStripMenuItem4
             //

@@ -104,7 +104,7 @@ namespace SC2WW_Script_Editor
                 else if (currentRow.Cells[0].Value.ToString() == Util.anti_aircraft_radar) { txtData1.Text = currentScript.aaRadar; }
                 else if (currentRow.Cells[0].Value.ToString() == Util.amphibious_warfare) { txtData1.Text = currentScript.amph; }
                 else if (currentRow.Cells[0].Value.ToString() == Util.intelligence) { txtData1.Text = currentScript.intel; }
-                else if (currentRow.Cells[0].Value.ToString() == Util.infratrructure) { txtData1.Text = currentScript.infra; }
+                else if (currentRow.Cells[0].Value.ToString() == Util.infrastructure) { txtData1.Text = currentScript.infra; }
                 else if (currentRow.Cells[0].Value.ToString() == Util.production_technology) { txtData1.Text = currentScript.prod; }
                 else if (currentRow.Cells[0].Value.ToString() == Util.industrial_technology) { txtData1.Text = currentScript.indust; }
                 else if (currentRow.Cells[0].Value.ToString() == "AI type this event applies to") { txtData1.Text = currentScript.ai; }
@@ -2069,7 +2069,7 @@ namespace SC2WW_Script_Editor
                         txtTagComment.Lines = srcomment57;
                     }
                 }
-                else if (currentRow.Cells[0].Value.ToString() == Util.infratrructure)
+                else if (currentRow.Cells[0].Value.ToString() == Util.infrastructure)
                 {
                     //Setup heading
                     lblHeading1.Text = "Research infrastructure";

@@ -1,9 +1,5 @@
 using System;
-using System.Drawing;
-using System.Resources;
-using System.Security;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using SC2_Script_Editor;
 
 namespace SC2WW_Script_Editor

@@ -2,7 +2,6 @@
 
 using System;
 using System.IO;
-using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
 using System.Collections.Generic;

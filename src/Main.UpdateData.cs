@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace SC2WW_Script_Editor
@@ -237,7 +236,7 @@ namespace SC2WW_Script_Editor
 				else if (currentRow.Cells[0].Value.ToString() == Util.intelligence) {
 					currentScript.intel = txtData1.Text;
 				}
-				else if (currentRow.Cells[0].Value.ToString() == Util.infratrructure) {
+				else if (currentRow.Cells[0].Value.ToString() == Util.infrastructure) {
 					currentScript.infra = txtData1.Text;
 				}
 				else if (currentRow.Cells[0].Value.ToString() == Util.production_technology) {
@@ -1043,7 +1042,7 @@ namespace SC2WW_Script_Editor
 						currentScript.intelComment.Add(x);                
 					}
 				}
-				else if (currentRow.Cells[0].Value.ToString() == Util.infratrructure)
+				else if (currentRow.Cells[0].Value.ToString() == Util.infrastructure)
 				{
 					currentScript.infra = txtData1.Text + " [" + txtData2.Text + "]";
 					currentScript.infraComment.Clear();

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
 
@@ -99,7 +98,7 @@ namespace SC2WW_Script_Editor
 							{
 								prevCampaigns.Add(previousCampaign);
 								
-								recentScriptsToolStripsMenuItem.DropDownItems.Add(previousCampaign);
+								recentScriptsToolStripMenuItem.DropDownItems.Add(previousCampaign);
 							}
 							
 							duplicateLine = false;

@@ -131,7 +131,7 @@ namespace SC2WW_Script_Editor
         public static string anti_aircraft_radar = "Anti-Aircraft Radar";
         public static string amphibious_warfare = "Amphibious Warfare";
         public static string intelligence = "Intelligence";
-        public static string infratrructure = "Infrastructure";
+        public static string infrastructure = "Infrastructure";
         public static string production_technology = "Production Technology";
         public static string industrial_technology = "Industrial Technology";
         
@@ -141,7 +141,7 @@ namespace SC2WW_Script_Editor
         /// </summary>
         public static string[] research = { infantry_weapons,heavy_tanks,jets,heavy_bombers,gun_laying_radar,long_range_aircraft,
                                                advanced_subs,artillery,rockets,anti_tank_weapons,motorization,anti_submarine_warfare,
-                                               anti_aircraft_radar,amphibious_warfare,intelligence,infratrructure,production_technology,
+                                               anti_aircraft_radar,amphibious_warfare,intelligence,infrastructure,production_technology,
                                                industrial_technology};
 
         /// <summary>
@@ -2778,7 +2778,7 @@ namespace SC2WW_Script_Editor
                     myRows.Add(anti_aircraft_radar, getPurchase(currentScript.aaRadar) + " chit(s).");
                     myRows.Add(amphibious_warfare, getPurchase(currentScript.amph) + " chit(s).");
                     myRows.Add(intelligence, getPurchase(currentScript.intel) + " chit(s).");
-                    myRows.Add(infratrructure, getPurchase(currentScript.infra) + " chit(s).");
+                    myRows.Add(infrastructure, getPurchase(currentScript.infra) + " chit(s).");
                     myRows.Add(production_technology, getPurchase(currentScript.prod) + " chit(s).");
                     myRows.Add(industrial_technology, getPurchase(currentScript.indust) + " chit(s).");
                     myRows.Add("Date", currentScript.date);
@@ -4052,7 +4052,7 @@ namespace SC2WW_Script_Editor
                                 }
                                 else if (aIn.Contains("#INFRASTRUCTURE="))
                                 {
-                                    infratrructure = aIn.Substring(17, aIn.Length - 17);
+                                    infrastructure = aIn.Substring(17, aIn.Length - 17);
                                 }
                                 else if (aIn.Contains("#PRODUCTION_TECHNOLOGY="))
                                 {
@@ -4237,7 +4237,7 @@ namespace SC2WW_Script_Editor
                     research[12] = anti_aircraft_radar;
                     research[13] = amphibious_warfare;
                     research[14] = intelligence;
-                    research[15] = infratrructure;
+                    research[15] = infrastructure;
                     research[16] = production_technology;
                     research[17] = industrial_technology;
                 }

@@ -18,7 +18,7 @@ namespace SC2WW_Script_Editor.Tests
                 using (Main main = new Main())
                 {
                     main.Show();
-                    ToolStripMenuItem recent = Ui.Get<ToolStripMenuItem>(main, "recentScriptsToolStripsMenuItem");
+                    ToolStripMenuItem recent = Ui.Get<ToolStripMenuItem>(main, "recentScriptsToolStripMenuItem");
                     Assert.Equal(new[] { campaign }, recent.DropDownItems.Cast<ToolStripItem>().Select(item => item.Text));
                 }
 
@@ -27,7 +27,7 @@ namespace SC2WW_Script_Editor.Tests
                 using (Main main = new Main())
                 {
                     main.Show();
-                    Assert.Empty(Ui.Get<ToolStripMenuItem>(main, "recentScriptsToolStripsMenuItem").DropDownItems);
+                    Assert.Empty(Ui.Get<ToolStripMenuItem>(main, "recentScriptsToolStripMenuItem").DropDownItems);
                 }
             }
             finally
