@@ -87,7 +87,7 @@ namespace SC2WW_Script_Editor
         private ToolStripMenuItem aboutToolStripMenuItem;
         private ToolStripStatusLabel toolStripStatusLabelCampaign;
         private Button cmdDeleteFile;
-        private DirectoryInfo di;
+        private DirectoryInfo defaultCampaignsFolder;
         private bool valueChanged;
         private bool editRawData;
         private bool scriptChanged;

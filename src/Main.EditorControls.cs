@@ -7,21 +7,21 @@ namespace SC2WW_Script_Editor
   public partial class Main : System.Windows.Forms.Form
   {
 
-    private void SetComboData(ComboBox cboBox, string[] s, string text)
+    private void SetComboData(ComboBox cboBox, string[] items, string text)
     {
       // Set entries in combo box
 
       cboBox.Items.Clear();
 
       // A null array or a null entry throws a NullReferenceException.
-      foreach (string se in s)
+      foreach (string item in items)
       {
-        cboBox.Items.Add(se.ToString());
+        cboBox.Items.Add(item.ToString());
       }
 
       // If no exact match is found, nothing is selected, because the items were just cleared.
-      int p = cboBox.FindStringExact(text);
-      if(p!=-1) cboBox.SelectedIndex = p;
+      int index = cboBox.FindStringExact(text);
+      if(index!=-1) cboBox.SelectedIndex = index;
     }
 
     private void ClearScriptlineData()

@@ -477,21 +477,19 @@ namespace SC2WW_Script_Editor
 		{
 			// Lines are joined with no separator, so only the text itself is compared. Moving a
 			// line break ("ab"+"c" against "a"+"bc") does not count as a change.
-			string[] detectChanges = txtTagComment.Lines;
 			controlText = "";
-			foreach (string c in detectChanges)
+			foreach (string c in txtTagComment.Lines)
 			{
-				controlText = controlText + c.ToString();
+				controlText = controlText + c;
 			}
 		}	
 
 		private void tagCommentLeave(object sender, System.EventArgs e)
 		{
-			string[] detectChanges = txtTagComment.Lines;
 			string temp = "";
-			foreach (string c in detectChanges)
+			foreach (string c in txtTagComment.Lines)
 			{
-				temp = temp + c.ToString();
+				temp = temp + c;
 			}
 			if (temp != controlText)
 			{
@@ -505,21 +503,19 @@ namespace SC2WW_Script_Editor
 
 		private void scriptCommentEnter(object sender, System.EventArgs e)
 		{
-			string[] detectChanges = txtScriptComment.Lines;
 			controlText = "";
-			foreach (string c in detectChanges)
+			foreach (string c in txtScriptComment.Lines)
 			{
-				controlText = controlText + c.ToString();
+				controlText = controlText + c;
 			}
 		}	
 
 		private void scriptCommentLeave(object sender, System.EventArgs e)
 		{
-			string[] detectChanges = txtScriptComment.Lines;
 			string temp = "";
-			foreach (string c in detectChanges)
+			foreach (string c in txtScriptComment.Lines)
 			{
-				temp = temp + c.ToString();
+				temp = temp + c;
 			}
 			if (temp != controlText)
 			{

@@ -97,7 +97,7 @@ namespace SC2WW_Script_Editor {
             // Save writes to the folder currently held in loadedCampaign; with nothing changed no
             // file is touched.
             if (scriptChanged) {
-                saveScripts(loadedCampaign);
+                saveScripts();
             } else {
                 MessageBox.Show("Nothing changed.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -109,7 +109,7 @@ namespace SC2WW_Script_Editor {
         /// field. Save As sets that field, and flags every category, before calling here. The
         /// wait cursor stays on until the finally block restores it.
         /// </summary>
-        private void saveScripts(string loadedcampaign) {
+        private void saveScripts() {
             List<Script> amphibious = new List<Script>();
             List<Script> amphibious_minor = new List<Script>();
             List<Script> diplomacy = new List<Script>();
@@ -681,7 +681,7 @@ namespace SC2WW_Script_Editor {
                     resChanged = tranChanged = tranMinorChanged = act1Changed = act2Changed = act3Changed = annChanged = convChanged = true;
                     freeChanged = navalChanged = partChanged = popChanged = resoChanged = strChanged = suplChanged = surr1Changed = true;
                     surr2Changed = terrChanged = unitChanged = vicChanged = warChanged = true;
-                    saveScripts(loadedCampaign);
+                    saveScripts();
                     // After a save into the chosen folder, the status bar and the Save command
                     // point at it, so later plain saves go there too.
                     toolStripStatusLabelCampaign.Text = loadedCampaign;

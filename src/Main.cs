@@ -56,7 +56,7 @@ namespace SC2WW_Script_Editor
 			
 			toolStripStatusLabelCampaign.Text = "";
 			
-			di = new DirectoryInfo(@"C:\Program Files\Battlefront\Strategic Command 2 Blitzkrieg\Campaigns");
+			defaultCampaignsFolder = new DirectoryInfo(@"C:\Program Files\Battlefront\Strategic Command 2 Blitzkrieg\Campaigns");
 						
 			string previousCampaign = "";
 			
@@ -127,7 +127,7 @@ namespace SC2WW_Script_Editor
 				{
 					if(loadedCampaign != "" && loadedCampaign != "(new blank script set)")
 					{
-						saveScripts(loadedCampaign);
+						saveScripts();
 						
 						Close();
 					}
@@ -146,20 +146,20 @@ namespace SC2WW_Script_Editor
 						{
 							string selectedFolder = folderBrowserDialog.SelectedPath;
 							
-							string[] campaignsFolder = Directory.GetDirectories(selectedFolder, "Scripts");
+							string[] scriptsFolders = Directory.GetDirectories(selectedFolder, "Scripts");
 							
-							if(campaignsFolder.Length == 1)
+							if(scriptsFolders.Length == 1)
 							{
 								canClose = true;
 							}
-							else if(campaignsFolder.Length < 1)
+							else if(scriptsFolders.Length < 1)
 							{
 								if(MessageBox.Show(selectedFolder + " doesn't seems to contain a script folder.\n" + "Do you still want to save it here?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 								{
 									canClose = true;
 								}
 							}
-							else if(campaignsFolder.Length > 1)
+							else if(scriptsFolders.Length > 1)
 							{
 								MessageBox.Show(selectedFolder + " contains multiple script subfolders.\n" + "Cannot save here.");
 							}
@@ -168,7 +168,7 @@ namespace SC2WW_Script_Editor
 							{
 								loadedCampaign = selectedFolder;
 								
-								saveScripts(loadedCampaign);
+								saveScripts();
 								
 								Close();
 							}
@@ -245,11 +245,11 @@ namespace SC2WW_Script_Editor
 					
 					folderBrowserDialog.SelectedPath = loadedCampaign;
 				}
-				else if(di != null)
+				else if(defaultCampaignsFolder != null)
 				{
-					if(di.Exists)
+					if(defaultCampaignsFolder.Exists)
 					{
-						folderBrowserDialog.SelectedPath = di.ToString();
+						folderBrowserDialog.SelectedPath = defaultCampaignsFolder.ToString();
 					}
 					else
 					{
@@ -273,9 +273,9 @@ namespace SC2WW_Script_Editor
 				// A cancelled or refused folder leaves the loaded campaign as it is.
 				if(selectedFolder != "")
 				{
-					string[] campaignsFolder = Directory.GetDirectories(selectedFolder, "Scripts");	
+					string[] scriptsFolders = Directory.GetDirectories(selectedFolder, "Scripts");	
 					
-					if(campaignsFolder.Length == 1)
+					if(scriptsFolders.Length == 1)
 					{
 						loadedCampaign = selectedFolder;
 						
@@ -341,13 +341,13 @@ namespace SC2WW_Script_Editor
 						
 						scriptChanged = false;
 					}
-					else if(campaignsFolder.Length > 1)
+					else if(scriptsFolders.Length > 1)
 					{
 						MessageBox.Show("Folder contains multiple script subfolders.");
 						
 						return;
 					}
-					else if(campaignsFolder.Length < 1)
+					else if(scriptsFolders.Length < 1)
 					{
 						MessageBox.Show("No Scripts folder found");
 						
