@@ -325,189 +325,189 @@ namespace SC2WW_Script_Editor
         /// file gives two countries the same name, the first one tested, the lower ID, wins. "Any
         /// country" and "NOT IN USE" are never localised. Unknown text gives "999".
         /// </summary>
-        public static string getCountryNameNo(string countryID)
+        public static string getCountryNameNo(string countryName)
         {
-            if (countryID == any_country)
+            if (countryName == any_country)
             {
                 return "0";
             }
-            else if (countryID == uk)
+            else if (countryName == uk)
             {
                 return "1";
             }
-            else if (countryID == france)
+            else if (countryName == france)
             {
                 return "2";
             }
-            else if (countryID == usa)
+            else if (countryName == usa)
             {
                 return "3";
             }
-            else if (countryID == ussr)
+            else if (countryName == ussr)
             {
                 return "4";
             }
-            else if (countryID == germany)
+            else if (countryName == germany)
             {
                 return "5";
             }
-            else if (countryID == italia)
+            else if (countryName == italia)
             {
                 return "6";
             }
-            else if (countryID == "NOT IN USE")
+            else if (countryName == "NOT IN USE")
             {
                 return "7";
             }
-            else if (countryID == albania)
+            else if (countryName == albania)
             {
                 return "8";
             }
-            else if (countryID == algeria)
+            else if (countryName == algeria)
             {
                 return "9";
             }
-            else if (countryID == austria)
+            else if (countryName == austria)
             {
                 return "10";
             }
-            else if (countryID == baltic_states)
+            else if (countryName == baltic_states)
             {
                 return "11";
             }
-            else if (countryID == benelux)
+            else if (countryName == benelux)
             {
                 return "12";
             }
-            else if (countryID == bulgaria)
+            else if (countryName == bulgaria)
             {
                 return "13";
             }
-            else if (countryID == canada)
+            else if (countryName == canada)
             {
                 return "14";
             }
-            else if (countryID == czechoslovakia)
+            else if (countryName == czechoslovakia)
             {
                 return "15";
             }
-            else if (countryID == denmark)
+            else if (countryName == denmark)
             {
                 return "16";
             }
-            else if (countryID == egypt)
+            else if (countryName == egypt)
             {
                 return "17";
             }
-            else if (countryID == estonia)
+            else if (countryName == estonia)
             {
                 return "18";
             }
-            else if (countryID == finland)
+            else if (countryName == finland)
             {
                 return "19";
             }
-            else if (countryID == greece)
+            else if (countryName == greece)
             {
                 return "20";
             }
-            else if (countryID == hungary)
+            else if (countryName == hungary)
             {
                 return "21";
             }
-            else if (countryID == iceland)
+            else if (countryName == iceland)
             {
                 return "22";
             }
-            else if (countryID == iran)
+            else if (countryName == iran)
             {
                 return "23";
             }
-            else if (countryID == iraq)
+            else if (countryName == iraq)
             {
                 return "24";
             }
-            else if (countryID == ireland)
+            else if (countryName == ireland)
             {
                 return "25";
             }
-            else if (countryID == jordan)
+            else if (countryName == jordan)
             {
                 return "26";
             }
-            else if (countryID == libya)
+            else if (countryName == libya)
             {
                 return "27";
             }
-            else if (countryID == lithuania)
+            else if (countryName == lithuania)
             {
                 return "28";
             }
-            else if (countryID == luxembourg)
+            else if (countryName == luxembourg)
             {
                 return "29";
             }
-            else if (countryID == morocco)
+            else if (countryName == morocco)
             {
                 return "30";
             }
-            else if (countryID == netherlands)
+            else if (countryName == netherlands)
             {
                 return "31";
             }
-            else if (countryID == norway)
+            else if (countryName == norway)
             {
                 return "32";
             }
-            else if (countryID == poland)
+            else if (countryName == poland)
             {
                 return "33";
             }
-            else if (countryID == portugal)
+            else if (countryName == portugal)
             {
                 return "34";
             }
-            else if (countryID == republican_spain)
+            else if (countryName == republican_spain)
             {
                 return "35";
             }
-            else if (countryID == romania)
+            else if (countryName == romania)
             {
                 return "36";
             }
-            else if (countryID == saudi_arabia)
+            else if (countryName == saudi_arabia)
             {
                 return "37";
             }
-            else if (countryID == spain)
+            else if (countryName == spain)
             {
                 return "38";
             }
-            else if (countryID == sweden)
+            else if (countryName == sweden)
             {
                 return "39";
             }
-            else if (countryID == switzerland)
+            else if (countryName == switzerland)
             {
                 return "40";
             }
-            else if (countryID == syria)
+            else if (countryName == syria)
             {
                 return "41";
             }
-            else if (countryID == tunisia)
+            else if (countryName == tunisia)
             {
                 return "42";
             }
-            else if (countryID == turkey)
+            else if (countryName == turkey)
             {
                 return "43";
             }
-            else if (countryID == vichy_france)
+            else if (countryName == vichy_france)
             {
                 return "44";
             }
-            else if (countryID == yugoslavia)
+            else if (countryName == yugoslavia)
             {
                 return "45";
             }
@@ -529,9 +529,9 @@ namespace SC2WW_Script_Editor
             }
         }
 
-        public static string getFlagNo(string flagID)
+        public static string getFlagNo(string flagText)
         {
-            switch (flagID)
+            switch (flagText)
             {
                 case "No":
                     return "0";
@@ -558,9 +558,9 @@ namespace SC2WW_Script_Editor
             }
         }
 
-        public static string getTypeNo(string typeId)
+        public static string getTypeNo(string typeText)
         {
-            switch (typeId)
+            switch (typeText)
             {
                 case "Single check regardless if trigger is satisfied":
                     return "0";
@@ -593,9 +593,9 @@ namespace SC2WW_Script_Editor
             }
         }
 
-        public static string getLevelNo(string levelId)
+        public static string getLevelNo(string levelText)
         {
-            switch (levelId)
+            switch (levelText)
             {
                 case "Green":
                     return "0";
@@ -614,9 +614,9 @@ namespace SC2WW_Script_Editor
         /// <summary>
         /// The ID is the index into steal; "0" to "3".
         /// </summary>
-        public static string getSteal(string levelId)
+        public static string getSteal(string stealId)
         {
-            switch (levelId)
+            switch (stealId)
             {
                 case "0":
                     return "Don't steal from other plans";
@@ -630,9 +630,9 @@ namespace SC2WW_Script_Editor
             }
         }
 
-        public static string getStealNo(string levelId)
+        public static string getStealNo(string stealText)
         {
-            switch (levelId)
+            switch (stealText)
             {
                 case "Don't steal from other plans":
                     return "0";
@@ -666,9 +666,9 @@ namespace SC2WW_Script_Editor
             }
         }
 
-        public static string getTacticalNo(string tacticalId)
+        public static string getTacticalNo(string tacticalText)
         {
-            switch (tacticalId)
+            switch (tacticalText)
             {
                 case "Any":
                     return "0";
@@ -699,9 +699,9 @@ namespace SC2WW_Script_Editor
             }
         }
 
-        public static string GetAlignmentNo(string alignmentId)
+        public static string GetAlignmentNo(string alignmentText)
         {
-            switch (alignmentId)
+            switch (alignmentText)
             {
                 case "Neutral":
                     return "0";
@@ -729,9 +729,9 @@ namespace SC2WW_Script_Editor
             }
         }
 
-        public static string getSurrenderedNo(string surrenderedId)
+        public static string getSurrenderedNo(string surrenderedText)
         {
-            switch (surrenderedId)
+            switch (surrenderedText)
             {
                 case "not surrendered":
                     return "0";
@@ -768,9 +768,9 @@ namespace SC2WW_Script_Editor
             }
         }
 
-        public static string getEdgeNo(string edgeId)
+        public static string getEdgeNo(string edgeText)
         {
-            switch (edgeId)
+            switch (edgeText)
             {
                 case "North":
                     return "0";
@@ -807,9 +807,9 @@ namespace SC2WW_Script_Editor
             }
         }
 
-        public static string getPoliticalEventNo(string condId)
+        public static string getPoliticalEventNo(string eventText)
         {
-            switch (condId)
+            switch (eventText)
             {
                 case "Surrendered":
                     return "0";
@@ -837,9 +837,9 @@ namespace SC2WW_Script_Editor
             }
         }
 
-        public static string getPartisanFlagNo(string flagId)
+        public static string getPartisanFlagNo(string flagText)
         {
-            switch (flagId)
+            switch (flagText)
             {
                 case "Partisans on invasion":
                     return "1";
@@ -909,29 +909,29 @@ namespace SC2WW_Script_Editor
         /// Reverse of getUnit against the current localised names. If two units share a localised
         /// name, the lower ID wins. Unknown text gives "999".
         /// </summary>
-        public static string getUnitNo(string unitId)
+        public static string getUnitNo(string unitName)
         {
-            if (unitId == hq) return "0";
-            else if (unitId == corps) return "1";
-            else if (unitId == army) return "2";
-            else if (unitId == commando) return "3";
-            else if (unitId == engineers) return "4";
-            else if (unitId == paratroops) return "5";
-            else if (unitId == anti_tank) return "6";
-            else if (unitId == anti_air) return "7";
-            else if (unitId == artillery) return "8";
-            else if (unitId == rockets) return "9";
-            else if (unitId == tank_group) return "10";
-            else if (unitId == air_fleet) return "11";
-            else if (unitId == tactical_bombers) return "12";
-            else if (unitId == strategic_bombers) return "13";
-            else if (unitId == battleship) return "14";
-            else if (unitId == cruiser) return "15";
-            else if (unitId == destroyer) return "16";
-            else if (unitId == carrier) return "17";
-            else if (unitId == sub) return "18";
-            else if (unitId == partisan) return "19";
-            else if (unitId == "Any unit") return "20";
+            if (unitName == hq) return "0";
+            else if (unitName == corps) return "1";
+            else if (unitName == army) return "2";
+            else if (unitName == commando) return "3";
+            else if (unitName == engineers) return "4";
+            else if (unitName == paratroops) return "5";
+            else if (unitName == anti_tank) return "6";
+            else if (unitName == anti_air) return "7";
+            else if (unitName == artillery) return "8";
+            else if (unitName == rockets) return "9";
+            else if (unitName == tank_group) return "10";
+            else if (unitName == air_fleet) return "11";
+            else if (unitName == tactical_bombers) return "12";
+            else if (unitName == strategic_bombers) return "13";
+            else if (unitName == battleship) return "14";
+            else if (unitName == cruiser) return "15";
+            else if (unitName == destroyer) return "16";
+            else if (unitName == carrier) return "17";
+            else if (unitName == sub) return "18";
+            else if (unitName == partisan) return "19";
+            else if (unitName == "Any unit") return "20";
             else return "999";
         }
 
@@ -957,9 +957,9 @@ namespace SC2WW_Script_Editor
             }
         }
 
-        public static string getSeasonFlagNo(string flagId)
+        public static string getSeasonFlagNo(string flagText)
         {
-            switch (flagId)
+            switch (flagText)
             {
                 case "All seasons":
                     return "0";
@@ -992,9 +992,9 @@ namespace SC2WW_Script_Editor
             }
         }
 
-        public static string getAINo(string aiId)
+        public static string getAINo(string aiText)
         {
-            switch (aiId)
+            switch (aiText)
             {
                 case "Any":
                     return "0";
@@ -1324,7 +1324,7 @@ namespace SC2WW_Script_Editor
             List<string> fileContents = new List<string>();
             ArrayList strInfo = new ArrayList();
             string aIn = "";
-            int infoStart = 0;
+            int headerEnd = 0;
             int lineCount = 0;
 
             try
@@ -1335,13 +1335,13 @@ namespace SC2WW_Script_Editor
                     {
                         lineCount++;
 
-                        // infoStart is the 1-based number of the last blank line seen. The copy
-                        // below takes indexes 0 to infoStart-1, which ends with that blank line.
+                        // headerEnd is the 1-based number of the last blank line seen. The copy
+                        // below takes indexes 0 to headerEnd-1, which ends with that blank line.
                         // The blank line was also added to fileContents, so those indexes always
                         // exist.
                         if (aIn == "")
                         {
-                            infoStart = lineCount;
+                            headerEnd = lineCount;
                         }
 
                         // The brace must sit at column 0. An indented "{" is kept as header text
@@ -1364,9 +1364,9 @@ namespace SC2WW_Script_Editor
                 MessageBox.Show(ex.ToString());
             }
 
-            if (infoStart > 0)
+            if (headerEnd > 0)
             {
-                for (int i = 0; i < infoStart; i++)
+                for (int i = 0; i < headerEnd; i++)
                 {
                     strInfo.Add(fileContents[i]);
                 }
