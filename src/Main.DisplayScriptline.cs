@@ -49,16 +49,16 @@ namespace SC2WW_Script_Editor
                 else if (currentRow.Cells[0].Value.ToString() == "Number of units assigned") { txtData1.Text = currentScript.size; }
                 else if (currentRow.Cells[0].Value.ToString() == "Buildup turns") { txtData1.Text = currentScript.buildLength; }
                 else if (currentRow.Cells[0].Value.ToString() == "Turns until cancelled") { txtData1.Text = currentScript.length; }
-                else if (currentRow.Cells[0].Value.ToString() == "Map target") { txtData1.Text = currentScript.goalPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString(); }
+                else if (currentRow.Cells[0].Value.ToString() == "Map target") { txtData1.Text = currentScript.goalPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]; }
                 else if (currentRow.Cells[0].Value.ToString() == "Date") { txtData1.Text = currentScript.date; }
                 else if (currentRow.Cells[0].Value.ToString() == "Steal from other plans?") { txtData1.Text = currentScript.steal; }
-                else if (currentRow.Cells[0].Value.ToString() == "Position under friendly control") { txtData1.Text = currentScript.friendlyPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString(); }
-                else if (currentRow.Cells[0].Value.ToString() == "Variable condition") { txtData1.Text = currentScript.variableCondition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString(); }
-                else if (currentRow.Cells[0].Value.ToString() == "Tactical condition") { txtData1.Text = currentScript.tacticalCondition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString(); }
-                else if (currentRow.Cells[0].Value.ToString() == "Activate position") { txtData1.Text = currentScript.activatePosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString(); }
-                else if (currentRow.Cells[0].Value.ToString() == "Cancel position") { txtData1.Text = currentScript.cancelPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString(); }
+                else if (currentRow.Cells[0].Value.ToString() == "Position under friendly control") { txtData1.Text = currentScript.friendlyPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]; }
+                else if (currentRow.Cells[0].Value.ToString() == "Variable condition") { txtData1.Text = currentScript.variableCondition[Convert.ToInt32(currentRow.Cells[1].Tag)]; }
+                else if (currentRow.Cells[0].Value.ToString() == "Tactical condition") { txtData1.Text = currentScript.tacticalCondition[Convert.ToInt32(currentRow.Cells[1].Tag)]; }
+                else if (currentRow.Cells[0].Value.ToString() == "Activate position") { txtData1.Text = currentScript.activatePosition[Convert.ToInt32(currentRow.Cells[1].Tag)]; }
+                else if (currentRow.Cells[0].Value.ToString() == "Cancel position") { txtData1.Text = currentScript.cancelPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]; }
                 else if (currentRow.Cells[0].Value.ToString() == "Target country") { txtData1.Text = currentScript.diplomacyId; }
-                else if (currentRow.Cells[0].Value.ToString() == "Fortify edge") { txtData1.Text = currentScript.edge[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString(); }
+                else if (currentRow.Cells[0].Value.ToString() == "Fortify edge") { txtData1.Text = currentScript.edge[Convert.ToInt32(currentRow.Cells[1].Tag)]; }
                 else if (currentRow.Cells[0].Value.ToString() == Util.hq) { txtData1.Text = currentScript.hq; }
                 else if (currentRow.Cells[0].Value.ToString() == Util.corps) { txtData1.Text = currentScript.corps; }
                 else if (currentRow.Cells[0].Value.ToString() == Util.army) { txtData1.Text = currentScript.army; }
@@ -120,25 +120,25 @@ namespace SC2WW_Script_Editor
                 else if (currentRow.Cells[0].Value.ToString() == "Winter reduction") { txtData1.Text = currentScript.winterReduction; }
                 else if (currentRow.Cells[0].Value.ToString() == "Source port") { txtData1.Text = currentScript.sourcePort; }
                 else if (currentRow.Cells[0].Value.ToString() == "Destination port") { txtData1.Text = currentScript.destinationPort; }
-                else if (currentRow.Cells[0].Value.ToString() == "Waypoint") { txtData1.Text = currentScript.waypoint[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString(); }
+                else if (currentRow.Cells[0].Value.ToString() == "Waypoint") { txtData1.Text = currentScript.waypoint[Convert.ToInt32(currentRow.Cells[1].Tag)]; }
                 else if (currentRow.Cells[0].Value.ToString() == "Land percentage") { txtData1.Text = currentScript.landPercentage; }
                 else if (currentRow.Cells[0].Value.ToString() == "Naval percentage") { txtData1.Text = currentScript.navalPercentage; }
                 else if (currentRow.Cells[0].Value.ToString() == "Delay") { txtData1.Text = currentScript.delay; }
                 else if (currentRow.Cells[0].Value.ToString() == "Failed delay") { txtData1.Text = currentScript.failedDelay; }
-                else if (currentRow.Cells[0].Value.ToString() == "Start position") { txtData1.Text = currentScript.startPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString(); }
-                else if (currentRow.Cells[0].Value.ToString() == "Finish position") { txtData1.Text = currentScript.finishPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString(); }
+                else if (currentRow.Cells[0].Value.ToString() == "Start position") { txtData1.Text = currentScript.startPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]; }
+                else if (currentRow.Cells[0].Value.ToString() == "Finish position") { txtData1.Text = currentScript.finishPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]; }
                 else if (currentRow.Cells[0].Value.ToString() == "Partisan flag") { txtData1.Text = currentScript.partisanFlag; }
                 else if (currentRow.Cells[0].Value.ToString() == "Add unit or disrupt?") { txtData1.Text = currentScript.addUnit; }
                 else if (currentRow.Cells[0].Value.ToString() == "Supply disruption range") { txtData1.Text = currentScript.disruptionRange; }
-                else if (currentRow.Cells[0].Value.ToString() == "Resource") { txtData1.Text = currentScript.resource[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString(); }
+                else if (currentRow.Cells[0].Value.ToString() == "Resource") { txtData1.Text = currentScript.resource[Convert.ToInt32(currentRow.Cells[1].Tag)]; }
                 else if (currentRow.Cells[0].Value.ToString() == "Season") { txtData1.Text = currentScript.seasonFlag; }
                 else if (currentRow.Cells[0].Value.ToString() == "Source position") { txtData1.Text = currentScript.sourcePosition; }
                 else if (currentRow.Cells[0].Value.ToString() == "Surrendered to") { txtData1.Text = currentScript.surrenderedTo; }
-                else if (currentRow.Cells[0].Value.ToString() == "Unit") { txtData1.Text = currentScript.unit[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString(); }
+                else if (currentRow.Cells[0].Value.ToString() == "Unit") { txtData1.Text = currentScript.unit[Convert.ToInt32(currentRow.Cells[1].Tag)]; }
                 else if (currentRow.Cells[0].Value.ToString() == "Alignment") { txtData1.Text = currentScript.alignment; }
-                else if (currentRow.Cells[0].Value.ToString() == "Map position") { txtData1.Text = currentScript.mapPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString(); }
-                else if (currentRow.Cells[0].Value.ToString() == "Condition position") { txtData1.Text = currentScript.conditionPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString(); }
-                else if (currentRow.Cells[0].Value.ToString() == "Destination resource") { txtData1.Text = currentScript.destinationResource[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString(); }
+                else if (currentRow.Cells[0].Value.ToString() == "Map position") { txtData1.Text = currentScript.mapPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]; }
+                else if (currentRow.Cells[0].Value.ToString() == "Condition position") { txtData1.Text = currentScript.conditionPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]; }
+                else if (currentRow.Cells[0].Value.ToString() == "Destination resource") { txtData1.Text = currentScript.destinationResource[Convert.ToInt32(currentRow.Cells[1].Tag)]; }
                 else if (currentRow.Cells[0].Value.ToString() == "Condition") { txtData1.Text = currentScript.condition; }
                 else if (currentRow.Cells[0].Value.ToString() == "Fully researched") { txtData1.Text = currentScript.fullResearch; }
                 //Else do nothing
@@ -545,7 +545,7 @@ namespace SC2WW_Script_Editor
                     // one.
                     lblTag.Text = "#GOAL_POSITION=";
                     //Setup data fields
-                    string[] temp1 = Util.getTagAsArray(currentScript.goalPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+                    string[] temp1 = Util.getTagAsArray(currentScript.goalPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
                     // The Position enum names the parts of the split value. The value must split
                     // into at least as many parts as the highest index read here, or the access
                     // throws IndexOutOfRangeException.
@@ -638,7 +638,7 @@ namespace SC2WW_Script_Editor
                     // Tag reads the first.
                     lblTag.Text = "#FRIENDLY_POSITION=";
                     //Setup data fields
-                    string[] temp2 = Util.getTagAsArray(currentScript.friendlyPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+                    string[] temp2 = Util.getTagAsArray(currentScript.friendlyPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
                     // Parts are read with Position indexes, so the value must split into enough
                     // parts for x1 and y1.
                     txtData1.Text = temp2[(int)Position.x1];
@@ -676,7 +676,7 @@ namespace SC2WW_Script_Editor
                     // index 19, so the two strings must change together.
                     lblTag.Text = "#VARIABLE_CONDITION=";
                     //Setup data fields
-                    string[] temp3 = Util.getTagAsArray(currentScript.variableCondition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+                    string[] temp3 = Util.getTagAsArray(currentScript.variableCondition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
                     // The split value fills four controls by the Variable enum: country (who),
                     // alignment, percentage and surrendered flag. It must hold all four parts, or
                     // the reads below throw.
@@ -730,7 +730,7 @@ namespace SC2WW_Script_Editor
                     // Tactical condition can repeat; the row's Tag picks the occurrence.
                     lblTag.Text = "#TACTICAL_CONDITION=";
                     //Setup data fields
-                    string[] temp4 = Util.getTagAsArray(currentScript.tacticalCondition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+                    string[] temp4 = Util.getTagAsArray(currentScript.tacticalCondition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
                     // Read with the Tactical enum, whose indexes are separate from Position's. The
                     // value needs x1, y1 and tacFlag parts.
                     txtData1.Text = temp4[(int)Tactical.x1];
@@ -772,7 +772,7 @@ namespace SC2WW_Script_Editor
                     // Activate position can repeat; the row's Tag picks the occurrence.
                     lblTag.Text = "#ACTIVATE_POSITION=";
                     //Setup data fields
-                    string[] temp5 = Util.getTagAsArray(currentScript.activatePosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+                    string[] temp5 = Util.getTagAsArray(currentScript.activatePosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
                     // One split value fills coordinate, range min/max, unit min/max and alignment
                     // by the Position enum, and must hold every part read here.
                     txtData1.Text = temp5[(int)Position.x1];
@@ -842,7 +842,7 @@ namespace SC2WW_Script_Editor
                     // the two should change together.
                     lblTag.Text = "#CANCEL_POSITION=";
                     //Setup data fields
-                    string[] temp6 = Util.getTagAsArray(currentScript.cancelPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+                    string[] temp6 = Util.getTagAsArray(currentScript.cancelPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
                     // Same Position parts as Activate position; the value must hold all of them.
                     txtData1.Text = temp6[(int)Position.x1];
                     txtData1.Width = s;
@@ -934,7 +934,7 @@ namespace SC2WW_Script_Editor
                     // EDGE can repeat; the row's Tag picks the occurrence.
                     lblTag.Text = "#EDGE=";
                     //Setup data fields
-                    SetComboData(cboData1, Util.edge, Util.getEdge((string)currentScript.edge[(int)currentRow.Cells[1].Tag]));
+                    SetComboData(cboData1, Util.edge, Util.getEdge(currentScript.edge[(int)currentRow.Cells[1].Tag]));
                     // Combo follows the tag label.
                     cboData1.Left = lblTag.Left + lblTag.Width + spacer;
                     cboData1.Width = 80;
@@ -2547,7 +2547,7 @@ namespace SC2WW_Script_Editor
                     // reads the first.
                     lblTag.Text = "#WAYPOINT=";
                     //Setup data fields
-                    string[] temp47 = Util.getTagAsArray(currentScript.waypoint[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+                    string[] temp47 = Util.getTagAsArray(currentScript.waypoint[Convert.ToInt32(currentRow.Cells[1].Tag)]);
                     // Only the coordinate parts of the Position split are shown.
                     txtData1.Text = temp47[(int)Position.x1];
                     txtData1.Width = s;
@@ -2687,7 +2687,7 @@ namespace SC2WW_Script_Editor
                     // START_POSITION can repeat; the row's Tag picks the occurrence.
                     lblTag.Text = "#START_POSITION=";
                     //Setup data fields
-                    string[] temp48 = Util.getTagAsArray(currentScript.startPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+                    string[] temp48 = Util.getTagAsArray(currentScript.startPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
                     // Coordinate only, read with Position indexes.
                     txtData1.Text = temp48[(int)Position.x1];
                     txtData1.Width = s;
@@ -2722,7 +2722,7 @@ namespace SC2WW_Script_Editor
                     // FINISH_POSITION can repeat; the row's Tag picks the occurrence.
                     lblTag.Text = "#FINISH_POSITION=";
                     //Setup data fields
-                    string[] temp49 = Util.getTagAsArray(currentScript.finishPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+                    string[] temp49 = Util.getTagAsArray(currentScript.finishPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
                     // Coordinate only, read with Position indexes.
                     txtData1.Text = temp49[(int)Position.x1];
                     txtData1.Width = s;
@@ -2827,7 +2827,7 @@ namespace SC2WW_Script_Editor
                     // RESOURCE can repeat; the row's Tag picks the occurrence.
                     lblTag.Text = "#RESOURCE=";
                     // Setup data fields
-                    string[] temp50 = Util.getTagAsArray(currentScript.resource[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+                    string[] temp50 = Util.getTagAsArray(currentScript.resource[Convert.ToInt32(currentRow.Cells[1].Tag)]);
                     // Coordinate only, read with Position indexes.
                     txtData1.Text = temp50[(int)Position.x1];
                     txtData1.Width = s;
@@ -2949,7 +2949,7 @@ namespace SC2WW_Script_Editor
                     // in the tab order, so the two strings must change together.
                     lblTag.Text = "#UNIT=";
                     //Setup data fields
-                    string[] temp52 = Util.getTagAsArray(currentScript.unit[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+                    string[] temp52 = Util.getTagAsArray(currentScript.unit[Convert.ToInt32(currentRow.Cells[1].Tag)]);
                     // The combo lists Util.unitShort; the stored type is turned into the selected
                     // entry by Util.getUnit.
                     SetComboData(cboData1, Util.unitShort, Util.getUnit(temp52[(int)UnitVariable.type]));
@@ -3022,7 +3022,7 @@ namespace SC2WW_Script_Editor
                     lblHeading1.Text = "Map position";
                     lblTag.Text = "#MAP_POSITION=";
                     //Setup data fields
-                    string[] temp53 = Util.getTagAsArray(currentScript.mapPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+                    string[] temp53 = Util.getTagAsArray(currentScript.mapPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
                     // STRENGTH scripts read the full PositionAlignmentCountry split: coordinate,
                     // two min/max pairs, alignment and country. Every other script type reads only
                     // the coordinate with Position indexes, so a shorter value is enough there.
@@ -3114,7 +3114,7 @@ namespace SC2WW_Script_Editor
                     lblHeading1.Text = "Condition position";
                     lblTag.Text = "#CONDITION_POSITION=";
                     //Setup data fields
-                    string[] temp54 = Util.getTagAsArray(currentScript.conditionPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+                    string[] temp54 = Util.getTagAsArray(currentScript.conditionPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
                     // Always the full PositionAlignmentCountry split, with no scriptType check, so
                     // the value must hold every part read here.
                     txtData1.Text = temp54[(int)PositionAlignmentCountry.x1];
@@ -3230,7 +3230,7 @@ namespace SC2WW_Script_Editor
                     if (currentScript.scriptType == "UNIT")
                     {
                         // Element 0 is read without the row's Tag.
-                        temp56 = Util.getTagAsArray(currentScript.destinationResource[0].ToString());
+                        temp56 = Util.getTagAsArray(currentScript.destinationResource[0]);
                         txtData1.Text = temp56[(int)Position.x1];
                         txtData1.Width = s;
                         txtData1.Left = lblTag.Left + lblTag.Width + spacer;
@@ -3248,7 +3248,7 @@ namespace SC2WW_Script_Editor
                     {
                         // Indexed by the row's Tag and split with the Destination enum into
                         // coordinate and min/max range.
-                        temp56 = Util.getTagAsArray(currentScript.destinationResource[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+                        temp56 = Util.getTagAsArray(currentScript.destinationResource[Convert.ToInt32(currentRow.Cells[1].Tag)]);
                         txtData1.Text = temp56[(int)Destination.x1];
                         txtData1.Width = s;
                         txtData1.Left = lblTag.Left + lblTag.Width + spacer;

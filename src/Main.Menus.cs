@@ -791,77 +791,77 @@ namespace SC2WW_Script_Editor
 				{
 					// Cells[1].Tag holds the tag's index within its list. The copy is always
 					// appended at the end, not inserted after the source.
-					currentScript.goalPosition.Add(currentScript.goalPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+					currentScript.goalPosition.Add(currentScript.goalPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					break;
 				}
 				case "Position under friendly control":
 				{
-					currentScript.friendlyPosition.Add(currentScript.friendlyPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+					currentScript.friendlyPosition.Add(currentScript.friendlyPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					break;
 				}
 				case "Variable condition":
 				{
-					currentScript.variableCondition.Add(currentScript.variableCondition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+					currentScript.variableCondition.Add(currentScript.variableCondition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					break;
 				}
 				case "Tactical condition":
 				{
-					currentScript.tacticalCondition.Add(currentScript.tacticalCondition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+					currentScript.tacticalCondition.Add(currentScript.tacticalCondition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					break;
 				}
 				case "Activate position":
 				{
-					currentScript.activatePosition.Add(currentScript.activatePosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+					currentScript.activatePosition.Add(currentScript.activatePosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					break;
 				}
 				case "Cancel position":
 				{
-					currentScript.cancelPosition.Add(currentScript.cancelPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+					currentScript.cancelPosition.Add(currentScript.cancelPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					break;
 				}
 				case "Fortify edge":
 				{
-					currentScript.edge.Add(currentScript.edge[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+					currentScript.edge.Add(currentScript.edge[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					break;
 				}
 				case "Waypoint":
 				{
-					currentScript.waypoint.Add(currentScript.waypoint[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+					currentScript.waypoint.Add(currentScript.waypoint[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					break;
 				}
 				case "Start position":
 				{
-					currentScript.startPosition.Add(currentScript.startPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+					currentScript.startPosition.Add(currentScript.startPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					break;
 				}
 				case "Finish position":
 				{
-					currentScript.finishPosition.Add(currentScript.finishPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+					currentScript.finishPosition.Add(currentScript.finishPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					break;
 				}
 				case "Resource":
 				{
-					currentScript.resource.Add(currentScript.resource[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+					currentScript.resource.Add(currentScript.resource[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					break;
 				}
 				case "Unit":
 				{
-					currentScript.unit.Add(currentScript.unit[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+					currentScript.unit.Add(currentScript.unit[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					break;
 				}
 				case "Map position":
 				{
-					currentScript.mapPosition.Add(currentScript.mapPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+					currentScript.mapPosition.Add(currentScript.mapPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					break;
 				}
 				case "Condition position":
 				{
-					currentScript.conditionPosition.Add(currentScript.conditionPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+					currentScript.conditionPosition.Add(currentScript.conditionPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					break;
 				}
 				case "Destination resource":
 				{
-					currentScript.destinationResource.Add(currentScript.destinationResource[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+					currentScript.destinationResource.Add(currentScript.destinationResource[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					break;
 				}
 				default:
@@ -886,7 +886,7 @@ namespace SC2WW_Script_Editor
 						// Remove deletes the first entry with the same text, not necessarily the
 						// clicked index. After a copy has created duplicates, the earlier
 						// duplicate is the one removed.
-						currentScript.goalPosition.Remove(currentScript.goalPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+						currentScript.goalPosition.Remove(currentScript.goalPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					}
 					break;
 				}
@@ -894,7 +894,7 @@ namespace SC2WW_Script_Editor
 				{
 					if (currentScript.friendlyPosition.Count > 1)
 					{
-						currentScript.friendlyPosition.Remove(currentScript.friendlyPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+						currentScript.friendlyPosition.Remove(currentScript.friendlyPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					}
 					break;
 				}
@@ -902,7 +902,7 @@ namespace SC2WW_Script_Editor
 				{
 					if (currentScript.variableCondition.Count > 1)
 					{
-						currentScript.variableCondition.Remove(currentScript.variableCondition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+						currentScript.variableCondition.Remove(currentScript.variableCondition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					}
 					break;
 				}
@@ -910,7 +910,7 @@ namespace SC2WW_Script_Editor
 				{
 					if (currentScript.tacticalCondition.Count > 1)
 					{
-						currentScript.tacticalCondition.Remove(currentScript.tacticalCondition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+						currentScript.tacticalCondition.Remove(currentScript.tacticalCondition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					}
 					break;
 				}
@@ -918,7 +918,7 @@ namespace SC2WW_Script_Editor
 				{
 					if (currentScript.activatePosition.Count > 1)
 					{
-						currentScript.activatePosition.Remove(currentScript.activatePosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+						currentScript.activatePosition.Remove(currentScript.activatePosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					}
 					break;
 				}
@@ -926,7 +926,7 @@ namespace SC2WW_Script_Editor
 				{
 					if (currentScript.cancelPosition.Count > 1)
 					{
-						currentScript.cancelPosition.Remove(currentScript.cancelPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+						currentScript.cancelPosition.Remove(currentScript.cancelPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					}
 					break;
 				}
@@ -934,7 +934,7 @@ namespace SC2WW_Script_Editor
 				{
 					if (currentScript.edge.Count > 1)
 					{
-						currentScript.edge.Remove(currentScript.edge[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+						currentScript.edge.Remove(currentScript.edge[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					}
 					break;
 				}
@@ -942,7 +942,7 @@ namespace SC2WW_Script_Editor
 				{
 					if (currentScript.waypoint.Count > 1)
 					{
-						currentScript.waypoint.Remove(currentScript.waypoint[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+						currentScript.waypoint.Remove(currentScript.waypoint[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					}
 					break;
 				}
@@ -950,7 +950,7 @@ namespace SC2WW_Script_Editor
 				{
 					if (currentScript.startPosition.Count > 1)
 					{
-						currentScript.startPosition.Remove(currentScript.startPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+						currentScript.startPosition.Remove(currentScript.startPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					}
 					break;
 				}
@@ -958,7 +958,7 @@ namespace SC2WW_Script_Editor
 				{
 					if (currentScript.finishPosition.Count > 1)
 					{
-						currentScript.finishPosition.Remove(currentScript.finishPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+						currentScript.finishPosition.Remove(currentScript.finishPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					}
 					break;
 				}
@@ -966,7 +966,7 @@ namespace SC2WW_Script_Editor
 				{
 					if (currentScript.resource.Count > 1)
 					{
-						currentScript.resource.Remove(currentScript.resource[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+						currentScript.resource.Remove(currentScript.resource[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					}
 					break;
 				}
@@ -974,7 +974,7 @@ namespace SC2WW_Script_Editor
 				{
 					if (currentScript.unit.Count > 1)
 					{
-						currentScript.unit.Remove(currentScript.unit[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+						currentScript.unit.Remove(currentScript.unit[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					}
 					break;
 				}
@@ -982,7 +982,7 @@ namespace SC2WW_Script_Editor
 				{
 					if (currentScript.mapPosition.Count > 1)
 					{
-						currentScript.mapPosition.Remove(currentScript.mapPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+						currentScript.mapPosition.Remove(currentScript.mapPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					}
 					break;
 				}
@@ -990,7 +990,7 @@ namespace SC2WW_Script_Editor
 				{
 					if (currentScript.conditionPosition.Count > 1)
 					{
-						currentScript.conditionPosition.Remove(currentScript.conditionPosition[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+						currentScript.conditionPosition.Remove(currentScript.conditionPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					}
 					break;
 				}
@@ -998,7 +998,7 @@ namespace SC2WW_Script_Editor
 				{
 					if (currentScript.destinationResource.Count > 1)
 					{
-						currentScript.destinationResource.Remove(currentScript.destinationResource[Convert.ToInt32(currentRow.Cells[1].Tag)].ToString());
+						currentScript.destinationResource.Remove(currentScript.destinationResource[Convert.ToInt32(currentRow.Cells[1].Tag)]);
 					}
 					break;
 				}

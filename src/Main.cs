@@ -86,7 +86,7 @@ namespace SC2WW_Script_Editor
 							{
 								for(int i = 0; i < prevCampaigns.Count; i++)
 								{
-									if(previousCampaign == prevCampaigns[i].ToString())
+									if(previousCampaign == prevCampaigns[i])
 									{
 										duplicateLine = true;
 										break;

@@ -1046,7 +1046,6 @@ namespace SC2WW_Script_Editor
         {
             try
             {
-                string[] returnValue;
                 // The three-space pass runs before the two-space pass. A run of four spaces
                 // becomes two and then one, and a run of six becomes two and then one. A run of
                 // five becomes three and then two, so it still leaves an empty element after the
@@ -1057,8 +1056,7 @@ namespace SC2WW_Script_Editor
                 tagData = tagData.Replace("]", "");
                 tagData = tagData.Replace(",", " ");
                 
-                returnValue = tagData.Split(' ');
-                return returnValue;
+                return tagData.Split(' ');
             }
             catch (Exception ex)
             {
@@ -1411,13 +1409,13 @@ namespace SC2WW_Script_Editor
                     {
                         for (int i = 0; i < files.Length; i++)
                         {
-                            String aFile = files[i].ToString();
+                            String aFile = files[i];
                             // Strips the folder and its separator, uppercases, then drops the last
                             // four characters as the extension. For example,
                             // "...\Scripts\Ai\offensive.txt" becomes "OFFENSIVE", the same type
                             // text readScriptFile derives. A name shorter than four characters
                             // throws, and the catch below shows the error.
-                            aFile = aFile.Substring((campaignName + "\\Ai").ToString().Length + 1).ToUpper();
+                            aFile = aFile.Substring((campaignName + "\\Ai").Length + 1).ToUpper();
                             aFile = aFile.Remove(aFile.Length - 4, 4);
                             // After uppercasing, any AI file whose name contains "PLAN" anywhere
                             // gets no node. readAllScriptFiles has no such test, so the scripts in
@@ -1438,8 +1436,8 @@ namespace SC2WW_Script_Editor
                     {
                         for (int i = 0; i < files.Length; i++)
                         {
-                            String aFile = files[i].ToString();
-                            aFile = aFile.Substring((campaignName + "\\Events").ToString().Length + 1).ToUpper();
+                            String aFile = files[i];
+                            aFile = aFile.Substring((campaignName + "\\Events").Length + 1).ToUpper();
                             aFile = aFile.Remove(aFile.Length - 4, 4);
                             treeView1.Nodes[eventNode].Nodes.Add(aFile);
                         }
@@ -1511,8 +1509,7 @@ namespace SC2WW_Script_Editor
                 {
                     for (int i = 0; i < files.Length; i++)
                     {
-                        String aFile = files[i].ToString();
-                        readScriptFile(aFile, colScripts);
+                        readScriptFile(files[i], colScripts);
                     }
                 }
 
@@ -1521,9 +1518,7 @@ namespace SC2WW_Script_Editor
                 {
                     for (int i = 0; i < files.Length; i++)
                     {
-                        String aFile = files[i].ToString();
-
-                        readScriptFile(aFile, colScripts);
+                        readScriptFile(files[i], colScripts);
                     }
                 }
             }
@@ -3065,7 +3060,7 @@ namespace SC2WW_Script_Editor
                     // with no "#DESTINATION_RESOURCE=" line gets no such row.
                     if (currentScript.destinationResource.Count > 0)
                     {
-                        myRows.Add("Destination resource", currentScript.destinationResource[0].ToString());
+                        myRows.Add("Destination resource", currentScript.destinationResource[0]);
                     }
 
                     i = 0;
