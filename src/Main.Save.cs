@@ -141,7 +141,6 @@ namespace SC2WW_Script_Editor {
             List<Script> victory = new List<Script>();
             List<Script> war_entry = new List<Script>();
 
-            List<string> colData = new List<string>();
             // split back up to each file
             StreamWriter fileWriter = null;
             // Do it!
@@ -201,8 +200,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in amphibious) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -215,8 +213,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in amphibious_minor) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -229,8 +226,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in diplomacy) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -243,8 +239,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in fleet) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -257,8 +252,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in fortification) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -271,8 +265,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in garrison) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -285,8 +278,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in offensive) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -299,8 +291,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in purchase) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -313,8 +304,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in research) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -327,8 +317,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in transport) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -341,8 +330,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in transport_minor) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -355,8 +343,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in activation_1) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -369,8 +356,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in activation_2) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -383,8 +369,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in activation_3) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -397,8 +382,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in annexation) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -411,8 +395,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in convoy) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -425,8 +408,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in free_unit) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -439,8 +421,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in naval_loop) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -453,8 +434,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in partisan) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -467,8 +447,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in popup) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -481,8 +460,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in resource) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -495,8 +473,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in strength) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -509,8 +486,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in supply) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -523,8 +499,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in surrender_1) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -537,8 +512,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in surrender_2) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -551,8 +525,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in territory) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -565,8 +538,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in unit) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -579,8 +551,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in victory) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
@@ -593,8 +564,7 @@ namespace SC2WW_Script_Editor {
 						fileWriter.WriteLine(i);
 					}
 					foreach (Script scpt in war_entry) {
-						colData = scpt.rawData();
-						foreach (string i in colData) {
+						foreach (string i in scpt.rawData()) {
 							fileWriter.WriteLine(i);
 						}
 						fileWriter.WriteLine();
