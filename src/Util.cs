@@ -1104,8 +1104,8 @@ namespace SC2WW_Script_Editor
             // also reject it. Both tests are kept the same in every formatter below.
             if (variableCondition[0] != "ERROR" && variableCondition.Length == 4)
             {
-                return getCountryName(variableCondition[0]) + " is [" + GetAlignment(variableCondition[1]) + "] [" + variableCondition[2]
-                                    + "] %, and has [" + getSurrendered(variableCondition[3]) + "]";
+                return getCountryName(variableCondition[(int)Variable.who]) + " is [" + GetAlignment(variableCondition[(int)Variable.alignment]) + "] [" + variableCondition[(int)Variable.percentage]
+                                    + "] %, and has [" + getSurrendered(variableCondition[(int)Variable.surrendered]) + "]";
             }
             else
             {
@@ -1123,7 +1123,7 @@ namespace SC2WW_Script_Editor
 
             if (tacticalCondition[0] != "ERROR" && tacticalCondition.Length == 3)
             {
-                return tacticalCondition[0] + "," + tacticalCondition[1] + " [" + getTactical(tacticalCondition[2]) + "]";
+                return tacticalCondition[(int)Tactical.x1] + "," + tacticalCondition[(int)Tactical.y1] + " [" + getTactical(tacticalCondition[(int)Tactical.tacFlag]) + "]";
             }
             else
             {
@@ -1142,8 +1142,8 @@ namespace SC2WW_Script_Editor
 
             if (activatePosition[0] != "ERROR" && activatePosition.Length == 7)
             {
-                return activatePosition[0] + "," + activatePosition[1] + " [" + activatePosition[2] + "," + activatePosition[3] + "] [" +
-                       activatePosition[4] + "," + activatePosition[5] + "] [" + GetAlignment(activatePosition[6]) + "]";
+                return activatePosition[(int)Position.x1] + "," + activatePosition[(int)Position.y1] + " [" + activatePosition[(int)Position.min] + "," + activatePosition[(int)Position.max] + "] [" +
+                       activatePosition[(int)Position.minUnit] + "," + activatePosition[(int)Position.maxUnit] + "] [" + GetAlignment(activatePosition[(int)Position.alignment]) + "]";
             }
             else
             {
@@ -1162,7 +1162,7 @@ namespace SC2WW_Script_Editor
 
             if (purchaseValue[0] != "ERROR" && purchaseValue.Length == 2)
             {
-                return purchaseValue[0] + "% chance of purchasing [" + purchaseValue[1] + "]";
+                return purchaseValue[(int)TwoVariable.chance] + "% chance of purchasing [" + purchaseValue[(int)TwoVariable.units] + "]";
             }
             else
             {
@@ -1180,7 +1180,7 @@ namespace SC2WW_Script_Editor
 
             if (activation[0] != "ERROR" && activation.Length == 3)
             {
-                return activation[0] + "," + activation[1] + " [" + GetAlignment(activation[2]) + "]";
+                return activation[(int)Atp.min] + "," + activation[(int)Atp.max] + " [" + GetAlignment(activation[(int)Atp.alignment]) + "]";
             }
             else
             {
@@ -1198,7 +1198,7 @@ namespace SC2WW_Script_Editor
 
             if (condition[0] != "ERROR" && condition.Length == 3)
             {
-                return condition[0] + " [" + getPoliticalEvent(condition[1]) + "] [" + GetAlignment(condition[2]) + "]";
+                return condition[(int)Condition.who] + " [" + getPoliticalEvent(condition[(int)Condition.political]) + "] [" + GetAlignment(condition[(int)Condition.alignment]) + "]";
             }
             else
             {
@@ -1216,9 +1216,9 @@ namespace SC2WW_Script_Editor
 
             if (conditionPosition[0] != "ERROR" && conditionPosition.Length == 8)
             {
-                return conditionPosition[0] + "," + conditionPosition[1] + " [" + conditionPosition[2] + "," + conditionPosition[3] +
-                       "] [" + conditionPosition[4] + "," + conditionPosition[5] + "] [" + GetAlignment(conditionPosition[6]) + "] [" +
-                       getCountryName( conditionPosition[7]) + "]"; 
+                return conditionPosition[(int)PositionAlignmentCountry.x1] + "," + conditionPosition[(int)PositionAlignmentCountry.y1] + " [" + conditionPosition[(int)PositionAlignmentCountry.minFriendly] + "," + conditionPosition[(int)PositionAlignmentCountry.maxFriendly] +
+                       "] [" + conditionPosition[(int)PositionAlignmentCountry.minMove] + "," + conditionPosition[(int)PositionAlignmentCountry.maxMove] + "] [" + GetAlignment(conditionPosition[(int)PositionAlignmentCountry.enemyAlignment]) + "] [" +
+                       getCountryName( conditionPosition[(int)PositionAlignmentCountry.enemyCountry]) + "]"; 
             }
             else
             {
@@ -1235,7 +1235,7 @@ namespace SC2WW_Script_Editor
 
             if (sourcePosition[0] != "ERROR" && sourcePosition.Length == 3)
             {
-                return sourcePosition[0] + "," + sourcePosition[1] + " [" + getUnit(sourcePosition[2]) + "]";
+                return sourcePosition[(int)Unit.x1] + "," + sourcePosition[(int)Unit.y1] + " [" + getUnit(sourcePosition[(int)Unit.unit]) + "]";
             }
             else
             {
@@ -1252,7 +1252,7 @@ namespace SC2WW_Script_Editor
 
             if (destinationResource[0] != "ERROR" && destinationResource.Length == 4)
             {
-                return destinationResource[0] + "," + destinationResource[1] + " [" + destinationResource[2] + "," + destinationResource[3] + "]";
+                return destinationResource[(int)Destination.x1] + "," + destinationResource[(int)Destination.y1] + " [" + destinationResource[(int)Destination.min] + "," + destinationResource[(int)Destination.max] + "]";
             }
             else
             {
@@ -1272,11 +1272,11 @@ namespace SC2WW_Script_Editor
 
             if (unit[0] != "ERROR")
             {
-                retString = getUnit(unit[0]) + " [" + unit[1] + "] [" + unit[2] + "]";
+                retString = getUnit(unit[(int)UnitVariable.type]) + " [" + unit[(int)UnitVariable.str] + "] [" + unit[(int)UnitVariable.exp] + "]";
 
                 if (unit.Length == 4)
                 {
-                    retString = retString + " [" + unit[3] + "]";
+                    retString = retString + " [" + unit[(int)UnitVariable.name] + "]";
                 }
 
                 return retString;
@@ -1297,9 +1297,9 @@ namespace SC2WW_Script_Editor
 
             if (strengthMapPosition[0] != "ERROR" && strengthMapPosition.Length == 8)
             {
-                return strengthMapPosition[0] + "," + strengthMapPosition[1] + " [" + strengthMapPosition[2] + "," + strengthMapPosition[3] +
-                       "] [" + strengthMapPosition[4] + "," + strengthMapPosition[5] + "] [" + GetAlignment( strengthMapPosition[6]) + "] [" +
-                       getCountryName(strengthMapPosition[7]) + "]";
+                return strengthMapPosition[(int)PositionAlignmentCountry.x1] + "," + strengthMapPosition[(int)PositionAlignmentCountry.y1] + " [" + strengthMapPosition[(int)PositionAlignmentCountry.minFriendly] + "," + strengthMapPosition[(int)PositionAlignmentCountry.maxFriendly] +
+                       "] [" + strengthMapPosition[(int)PositionAlignmentCountry.minMove] + "," + strengthMapPosition[(int)PositionAlignmentCountry.maxMove] + "] [" + GetAlignment( strengthMapPosition[(int)PositionAlignmentCountry.enemyAlignment]) + "] [" +
+                       getCountryName(strengthMapPosition[(int)PositionAlignmentCountry.enemyCountry]) + "]";
             }
             else
             {
