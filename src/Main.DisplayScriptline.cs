@@ -20,7 +20,7 @@ namespace SC2WW_Script_Editor
             // Width in pixels for the short numeric boxes (percentages, coordinates, counts,
             // turns). Every numeric field below uses it, so changing it resizes all of them
             // together.
-            int s = 27;
+            int numberWidth = 27;
             // Pixel gap used in the left-to-right layout chain. One gap separates a box from its
             // own caption. Two gaps separate a caption from the next box, so each value stays
             // visibly grouped with its label.
@@ -420,7 +420,7 @@ namespace SC2WW_Script_Editor
                     //Setup data fields
                     txtData1.Text = currentScript.trigger;
                     // Short numeric width; this box has no caption after it.
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
 
                     // Trigger notes are copied line by line when present.
@@ -470,7 +470,7 @@ namespace SC2WW_Script_Editor
                     //Setup data fields
                     txtData1.Text = currentScript.size;
                     // Short numeric width, no caption.
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
 
                     // Size notes are copied line by line when present.
@@ -495,7 +495,7 @@ namespace SC2WW_Script_Editor
                     //Setup data fields
                     txtData1.Text = currentScript.buildLength;
                     // Short numeric width, no caption.
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
 
                     // Build length notes are copied line by line when present.
@@ -520,7 +520,7 @@ namespace SC2WW_Script_Editor
                     //Setup data fields
                     txtData1.Text = currentScript.length;
                     // Short numeric width, no caption.
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
 
                     // Length notes are copied line by line when present.
@@ -550,13 +550,13 @@ namespace SC2WW_Script_Editor
                     // into at least as many parts as the highest index read here, or the access
                     // throws IndexOutOfRangeException.
                     txtData1.Text = temp1[(int)Position.x1];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "X";
                     // Caption one spacer after its box.
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp1[(int)Position.y1];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     // Two spacers between the X caption and the Y box keep the pairs apart.
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer + spacer;
                     lblData2.Text = "Y";
@@ -642,12 +642,12 @@ namespace SC2WW_Script_Editor
                     // Parts are read with Position indexes, so the value must split into enough
                     // parts for x1 and y1.
                     txtData1.Text = temp2[(int)Position.x1];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "X";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp2[(int)Position.y1];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     // Two spacers before the Y box, one before each caption.
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer + spacer;
                     lblData2.Text = "Y";
@@ -695,7 +695,7 @@ namespace SC2WW_Script_Editor
                     lblHeading3.Text = "Alignment";
                     lblHeading3.Left = cboData2.Left;
                     txtData2.Text = temp3[(int)Variable.percentage];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     // The percentage box follows the alignment combo by two spacers.
                     txtData2.Left = cboData2.Left + cboData2.Width + spacer + spacer;
                     // This caption carries both the % sign and the lead-in to the surrendered
@@ -734,12 +734,12 @@ namespace SC2WW_Script_Editor
                     // Read with the Tactical enum, whose indexes are separate from Position's. The
                     // value needs x1, y1 and tacFlag parts.
                     txtData1.Text = temp4[(int)Tactical.x1];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "X";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp4[(int)Tactical.y1];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer + spacer;
                     lblData2.Text = "Y";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -776,25 +776,25 @@ namespace SC2WW_Script_Editor
                     // One split value fills coordinate, range min/max, unit min/max and alignment
                     // by the Position enum, and must hold every part read here.
                     txtData1.Text = temp5[(int)Position.x1];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "X";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp5[(int)Position.y1];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer + spacer;
                     lblData2.Text = "Y";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
                     lblHeading2.Text = "Coordinate";
                     lblHeading2.Left = txtData1.Left;
                     txtData3.Text = temp5[(int)Position.min];
-                    txtData3.Width = s;
+                    txtData3.Width = numberWidth;
                     // The range pair starts two spacers after the Y caption.
                     txtData3.Left = lblData2.Left + lblData2.Width + spacer + spacer;
                     lblData3.Text = "min";
                     lblData3.Left = txtData3.Left + txtData3.Width + spacer;
                     txtData4.Text = temp5[(int)Position.max];
-                    txtData4.Width = s;
+                    txtData4.Width = numberWidth;
                     txtData4.Left = lblData3.Left + lblData3.Width + spacer + spacer;
                     lblData4.Text = "max";
                     lblData4.Left = txtData4.Left + txtData4.Width + spacer;
@@ -802,13 +802,13 @@ namespace SC2WW_Script_Editor
                     // The "Range" heading sits over the first range box.
                     lblHeading3.Left = txtData3.Left;
                     txtData5.Text = temp5[(int)Position.minUnit];
-                    txtData5.Width = s;
+                    txtData5.Width = numberWidth;
                     // The unit pair follows the range pair in the same chain.
                     txtData5.Left = lblData4.Left + lblData4.Width + spacer + spacer;
                     lblData5.Text = "min";
                     lblData5.Left = txtData5.Left + txtData5.Width + spacer;
                     txtData6.Text = temp5[(int)Position.maxUnit];
-                    txtData6.Width = s;
+                    txtData6.Width = numberWidth;
                     txtData6.Left = lblData5.Left + lblData5.Width + spacer + spacer;
                     lblData6.Text = "max";
                     lblData6.Left = txtData6.Left + txtData6.Width + spacer;
@@ -845,36 +845,36 @@ namespace SC2WW_Script_Editor
                     string[] temp6 = Util.getTagAsArray(currentScript.cancelPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
                     // Same Position parts as Activate position; the value must hold all of them.
                     txtData1.Text = temp6[(int)Position.x1];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "X";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp6[(int)Position.y1];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer + spacer;
                     lblData2.Text = "Y";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
                     lblHeading2.Text = "Coordinate";
                     lblHeading2.Left = txtData1.Left;
                     txtData3.Text = temp6[(int)Position.min];
-                    txtData3.Width = s;
+                    txtData3.Width = numberWidth;
                     txtData3.Left = lblData2.Left + lblData2.Width + spacer + spacer;
                     lblData3.Text = "min";
                     lblData3.Left = txtData3.Left + txtData3.Width + spacer;
                     txtData4.Text = temp6[(int)Position.max];
-                    txtData4.Width = s;
+                    txtData4.Width = numberWidth;
                     txtData4.Left = lblData3.Left + lblData3.Width + spacer + spacer;
                     lblData4.Text = "max";
                     lblData4.Left = txtData4.Left + txtData4.Width + spacer;
                     lblHeading3.Text = "Range";
                     lblHeading3.Left = txtData3.Left;
                     txtData5.Text = temp6[(int)Position.minUnit];
-                    txtData5.Width = s;
+                    txtData5.Width = numberWidth;
                     txtData5.Left = lblData4.Left + lblData4.Width + spacer + spacer;
                     lblData5.Text = "min";
                     lblData5.Left = txtData5.Left + txtData5.Width + spacer;
                     txtData6.Text = temp6[(int)Position.maxUnit];
-                    txtData6.Width = s;
+                    txtData6.Width = numberWidth;
                     txtData6.Left = lblData5.Left + lblData5.Width + spacer + spacer;
                     lblData6.Text = "max";
                     lblData6.Left = txtData6.Left + txtData6.Width + spacer;
@@ -964,14 +964,14 @@ namespace SC2WW_Script_Editor
                     // The TwoVariable enum picks chance and units from the split value, so it must
                     // have both parts or the reads throw.
                     txtData1.Text = temp7[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     // The caption between the two boxes makes the row read as a sentence, e.g. "50
                     // % chance of purchasing 2 unit(s)".
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp7[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     // Here a single spacer separates the caption from the second box, unlike the
                     // two used in the coordinate rows.
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
@@ -1000,12 +1000,12 @@ namespace SC2WW_Script_Editor
                     string[] temp8 = Util.getTagAsArray(currentScript.corps);
                     // Same chance-and-units split as HQ.
                     txtData1.Text = temp8[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp8[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "unit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1032,12 +1032,12 @@ namespace SC2WW_Script_Editor
                     string[] temp9 = Util.getTagAsArray(currentScript.army);
                     // Same chance-and-units split as HQ.
                     txtData1.Text = temp9[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp9[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "unit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1064,12 +1064,12 @@ namespace SC2WW_Script_Editor
                     string[] temp10 = Util.getTagAsArray(currentScript.commando);
                     // Same chance-and-units split as HQ.
                     txtData1.Text = temp10[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp10[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "unit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1096,12 +1096,12 @@ namespace SC2WW_Script_Editor
                     string[] temp11 = Util.getTagAsArray(currentScript.engineer);
                     // Same chance-and-units split as HQ, reading the engineer field.
                     txtData1.Text = temp11[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp11[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "unit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1128,12 +1128,12 @@ namespace SC2WW_Script_Editor
                     string[] temp12 = Util.getTagAsArray(currentScript.paratroops);
                     // Same chance-and-units split as HQ.
                     txtData1.Text = temp12[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp12[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "unit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1162,12 +1162,12 @@ namespace SC2WW_Script_Editor
                     string[] temp13 = Util.getTagAsArray(currentScript.antiTank);
                     // Reads antiTank; the research branch further down reads at.
                     txtData1.Text = temp13[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp13[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "unit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1194,12 +1194,12 @@ namespace SC2WW_Script_Editor
                     string[] temp14 = Util.getTagAsArray(currentScript.antiAir);
                     // Same chance-and-units split as HQ.
                     txtData1.Text = temp14[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp14[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "unit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1231,12 +1231,12 @@ namespace SC2WW_Script_Editor
                         //Setup data fields
                         string[] temp15 = Util.getTagAsArray(currentScript.artillery);
                         txtData1.Text = temp15[(int)TwoVariable.chance];
-                        txtData1.Width = s;
+                        txtData1.Width = numberWidth;
                         txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                         lblData1.Text = "% chance of purchasing";
                         lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                         txtData2.Text = temp15[(int)TwoVariable.units];
-                        txtData2.Width = s;
+                        txtData2.Width = numberWidth;
                         txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                         lblData2.Text = "unit(s)";
                         lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1264,12 +1264,12 @@ namespace SC2WW_Script_Editor
                         //Setup data fields
                         string[] temp16 = Util.getTagAsArray(currentScript.arty);
                         txtData1.Text = temp16[(int)TwoVariable.chance];
-                        txtData1.Width = s;
+                        txtData1.Width = numberWidth;
                         txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                         lblData1.Text = "% chance of purchasing";
                         lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                         txtData2.Text = temp16[(int)TwoVariable.units];
-                        txtData2.Width = s;
+                        txtData2.Width = numberWidth;
                         txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                         // The count caption is what marks this as research rather than purchase.
                         lblData2.Text = "research chit(s)";
@@ -1303,12 +1303,12 @@ namespace SC2WW_Script_Editor
                         //Setup data fields
                         string[] temp17 = Util.getTagAsArray(currentScript.rockets);
                         txtData1.Text = temp17[(int)TwoVariable.chance];
-                        txtData1.Width = s;
+                        txtData1.Width = numberWidth;
                         txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                         lblData1.Text = "% chance of purchasing";
                         lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                         txtData2.Text = temp17[(int)TwoVariable.units];
-                        txtData2.Width = s;
+                        txtData2.Width = numberWidth;
                         txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                         lblData2.Text = "unit(s)";
                         lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1335,12 +1335,12 @@ namespace SC2WW_Script_Editor
                         //Setup data fields
                         string[] temp18 = Util.getTagAsArray(currentScript.rocketsResearch);
                         txtData1.Text = temp18[(int)TwoVariable.chance];
-                        txtData1.Width = s;
+                        txtData1.Width = numberWidth;
                         txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                         lblData1.Text = "% chance of purchasing";
                         lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                         txtData2.Text = temp18[(int)TwoVariable.units];
-                        txtData2.Width = s;
+                        txtData2.Width = numberWidth;
                         txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                         // The count caption is what marks this as research.
                         lblData2.Text = "research chit(s)";
@@ -1369,12 +1369,12 @@ namespace SC2WW_Script_Editor
                     string[] temp19 = Util.getTagAsArray(currentScript.tankGroup);
                     // Same chance-and-units split as HQ.
                     txtData1.Text = temp19[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp19[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "unit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1401,12 +1401,12 @@ namespace SC2WW_Script_Editor
                     string[] temp20 = Util.getTagAsArray(currentScript.airFleet);
                     // Same chance-and-units split as HQ.
                     txtData1.Text = temp20[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp20[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "unit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1433,12 +1433,12 @@ namespace SC2WW_Script_Editor
                     string[] temp21 = Util.getTagAsArray(currentScript.tacticalBombers);
                     // Same chance-and-units split as HQ.
                     txtData1.Text = temp21[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp21[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "unit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1465,12 +1465,12 @@ namespace SC2WW_Script_Editor
                     string[] temp22 = Util.getTagAsArray(currentScript.strategicBombers);
                     // Same chance-and-units split as HQ.
                     txtData1.Text = temp22[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp22[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "unit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1497,12 +1497,12 @@ namespace SC2WW_Script_Editor
                     string[] temp23 = Util.getTagAsArray(currentScript.battleship);
                     // Same chance-and-units split as HQ.
                     txtData1.Text = temp23[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp23[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "unit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1529,12 +1529,12 @@ namespace SC2WW_Script_Editor
                     string[] temp24 = Util.getTagAsArray(currentScript.carrier);
                     // Same chance-and-units split as HQ.
                     txtData1.Text = temp24[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp24[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "unit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1561,12 +1561,12 @@ namespace SC2WW_Script_Editor
                     string[] temp25 = Util.getTagAsArray(currentScript.cruiser);
                     // Same chance-and-units split as HQ.
                     txtData1.Text = temp25[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp25[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "unit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1593,12 +1593,12 @@ namespace SC2WW_Script_Editor
                     string[] temp26 = Util.getTagAsArray(currentScript.destroyer);
                     // Same chance-and-units split as HQ.
                     txtData1.Text = temp26[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp26[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "unit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1625,12 +1625,12 @@ namespace SC2WW_Script_Editor
                     string[] temp27 = Util.getTagAsArray(currentScript.sub);
                     // Same chance-and-units split as HQ.
                     txtData1.Text = temp27[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp27[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "unit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1659,12 +1659,12 @@ namespace SC2WW_Script_Editor
                     string[] temp28 = Util.getTagAsArray(currentScript.inf);
                     // The TwoVariable parts are read from inf.
                     txtData1.Text = temp28[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp28[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "research chit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1691,12 +1691,12 @@ namespace SC2WW_Script_Editor
                     string[] temp29 = Util.getTagAsArray(currentScript.htank);
                     // The TwoVariable parts are read from htank.
                     txtData1.Text = temp29[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp29[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "research chit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1723,12 +1723,12 @@ namespace SC2WW_Script_Editor
                     string[] temp30 = Util.getTagAsArray(currentScript.jet);
                     // The TwoVariable parts are read from jet.
                     txtData1.Text = temp30[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp30[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "research chit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1755,12 +1755,12 @@ namespace SC2WW_Script_Editor
                     string[] temp31 = Util.getTagAsArray(currentScript.hbomber);
                     // The TwoVariable parts are read from hbomber.
                     txtData1.Text = temp31[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp31[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "research chit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1787,12 +1787,12 @@ namespace SC2WW_Script_Editor
                     string[] temp32 = Util.getTagAsArray(currentScript.gunRadar);
                     // The TwoVariable parts are read from gunRadar.
                     txtData1.Text = temp32[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp32[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "research chit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1819,12 +1819,12 @@ namespace SC2WW_Script_Editor
                     string[] temp33 = Util.getTagAsArray(currentScript.lrAir);
                     // The TwoVariable parts are read from lrAir.
                     txtData1.Text = temp33[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp33[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "research chit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1851,12 +1851,12 @@ namespace SC2WW_Script_Editor
                     string[] temp34 = Util.getTagAsArray(currentScript.advSub);
                     // The TwoVariable parts are read from advSub.
                     txtData1.Text = temp34[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp34[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "research chit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1886,12 +1886,12 @@ namespace SC2WW_Script_Editor
                     string[] temp35 = Util.getTagAsArray(currentScript.at);
                     // The TwoVariable parts are read from at, not antiTank.
                     txtData1.Text = temp35[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp35[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "research chit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1918,12 +1918,12 @@ namespace SC2WW_Script_Editor
                     string[] temp36 = Util.getTagAsArray(currentScript.mot);
                     // The TwoVariable parts are read from mot.
                     txtData1.Text = temp36[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp36[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "research chit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1950,12 +1950,12 @@ namespace SC2WW_Script_Editor
                     string[] temp37 = Util.getTagAsArray(currentScript.asw);
                     // The TwoVariable parts are read from asw.
                     txtData1.Text = temp37[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp37[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "research chit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -1982,12 +1982,12 @@ namespace SC2WW_Script_Editor
                     string[] temp38 = Util.getTagAsArray(currentScript.aaRadar);
                     // The TwoVariable parts are read from aaRadar.
                     txtData1.Text = temp38[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp38[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "research chit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -2014,12 +2014,12 @@ namespace SC2WW_Script_Editor
                     string[] temp39 = Util.getTagAsArray(currentScript.amph);
                     // The TwoVariable parts are read from amph.
                     txtData1.Text = temp39[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp39[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "research chit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -2046,12 +2046,12 @@ namespace SC2WW_Script_Editor
                     string[] temp40 = Util.getTagAsArray(currentScript.intel);
                     // The TwoVariable parts are read from intel.
                     txtData1.Text = temp40[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp40[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "research chit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -2078,12 +2078,12 @@ namespace SC2WW_Script_Editor
                     string[] temp41 = Util.getTagAsArray(currentScript.infra);
                     // The TwoVariable parts are read from infra.
                     txtData1.Text = temp41[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp41[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "research chit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -2110,12 +2110,12 @@ namespace SC2WW_Script_Editor
                     string[] temp42 = Util.getTagAsArray(currentScript.prod);
                     // The TwoVariable parts are read from prod.
                     txtData1.Text = temp42[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp42[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "research chit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -2142,12 +2142,12 @@ namespace SC2WW_Script_Editor
                     string[] temp43 = Util.getTagAsArray(currentScript.indust);
                     // The TwoVariable parts are read from indust.
                     txtData1.Text = temp43[(int)TwoVariable.chance];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance of purchasing";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp43[(int)TwoVariable.units];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer;
                     lblData2.Text = "research chit(s)";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -2202,12 +2202,12 @@ namespace SC2WW_Script_Editor
                     // The Atp enum picks min, max and alignment from the split value, which must
                     // hold all three.
                     txtData1.Text = temp44[(int)Atp.min];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "min";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp44[(int)Atp.max];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer + spacer;
                     lblData2.Text = "max";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -2267,7 +2267,7 @@ namespace SC2WW_Script_Editor
                     //Setup data fields
                     txtData1.Text = currentScript.countryIdTrigger;
                     // A single percentage with an explanatory caption after it.
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance that the event will occur";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
@@ -2293,7 +2293,7 @@ namespace SC2WW_Script_Editor
                     //Setup data fields
                     txtData1.Text = currentScript.percentage;
                     // A single percentage; the caption states what it limits.
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% of MPP transferable via convoy";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
@@ -2319,7 +2319,7 @@ namespace SC2WW_Script_Editor
                     //Setup data fields
                     txtData1.Text = currentScript.transferIdTrigger;
                     // A single percentage, same layout as Country trigger.
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance that the event will occur";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
@@ -2345,7 +2345,7 @@ namespace SC2WW_Script_Editor
                     //Setup data fields
                     txtData1.Text = currentScript.maxPercentage;
                     // A single percentage giving the cap.
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "max % MPP transferable via convoy";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
@@ -2373,7 +2373,7 @@ namespace SC2WW_Script_Editor
                     //Setup data fields
                     txtData1.Text = currentScript.springReduction;
                     // Short numeric box followed by the shared season caption.
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% reduction for this season";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
@@ -2399,7 +2399,7 @@ namespace SC2WW_Script_Editor
                     //Setup data fields
                     txtData1.Text = currentScript.summerReduction;
                     // Same layout as spring, reading summerReduction.
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% reduction for this season";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
@@ -2425,7 +2425,7 @@ namespace SC2WW_Script_Editor
                     //Setup data fields
                     txtData1.Text = currentScript.fallReduction;
                     // Same layout as spring, reading fallReduction.
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% reduction for this season";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
@@ -2451,7 +2451,7 @@ namespace SC2WW_Script_Editor
                     //Setup data fields
                     txtData1.Text = currentScript.winterReduction;
                     // Same layout as spring, reading winterReduction.
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% reduction for this season";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
@@ -2479,12 +2479,12 @@ namespace SC2WW_Script_Editor
                     // The port is a single value, not indexed by the row's Tag, and is split with
                     // the Reinforce enum.
                     txtData1.Text = temp45[(int)Reinforce.x1];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "X";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp45[(int)Reinforce.y1];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     // Two spacers before the Y box.
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer + spacer;
                     lblData2.Text = "Y";
@@ -2514,12 +2514,12 @@ namespace SC2WW_Script_Editor
                     string[] temp46 = Util.getTagAsArray(currentScript.destinationPort);
                     // Same Reinforce split as the source port.
                     txtData1.Text = temp46[(int)Reinforce.x1];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "X";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp46[(int)Reinforce.y1];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer + spacer;
                     lblData2.Text = "Y";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -2550,12 +2550,12 @@ namespace SC2WW_Script_Editor
                     string[] temp47 = Util.getTagAsArray(currentScript.waypoint[Convert.ToInt32(currentRow.Cells[1].Tag)]);
                     // Only the coordinate parts of the Position split are shown.
                     txtData1.Text = temp47[(int)Position.x1];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "X";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp47[(int)Position.y1];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer + spacer;
                     lblData2.Text = "Y";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -2583,7 +2583,7 @@ namespace SC2WW_Script_Editor
                     //Setup data fields
                     txtData1.Text = currentScript.landPercentage;
                     // A single percentage with an explanatory caption.
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance for any land unit to become a free unit";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
@@ -2609,7 +2609,7 @@ namespace SC2WW_Script_Editor
                     //Setup data fields
                     txtData1.Text = currentScript.navalPercentage;
                     // A single percentage with an explanatory caption.
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "% chance for any naval unit to become a free unit";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
@@ -2635,7 +2635,7 @@ namespace SC2WW_Script_Editor
                     //Setup data fields
                     txtData1.Text = currentScript.delay;
                     // A count of turns, with its meaning in the caption.
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "turns to delay completion of the naval loop";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
@@ -2662,7 +2662,7 @@ namespace SC2WW_Script_Editor
                     txtData1.Text = currentScript.failedDelay;
                     // A count of turns. The long caption runs past the box and is not measured
                     // into the layout.
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "turns that have to pass before the naval loop is considered to have failed";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
@@ -2690,12 +2690,12 @@ namespace SC2WW_Script_Editor
                     string[] temp48 = Util.getTagAsArray(currentScript.startPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
                     // Coordinate only, read with Position indexes.
                     txtData1.Text = temp48[(int)Position.x1];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "X";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp48[(int)Position.y1];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer + spacer;
                     lblData2.Text = "Y";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -2725,12 +2725,12 @@ namespace SC2WW_Script_Editor
                     string[] temp49 = Util.getTagAsArray(currentScript.finishPosition[Convert.ToInt32(currentRow.Cells[1].Tag)]);
                     // Coordinate only, read with Position indexes.
                     txtData1.Text = temp49[(int)Position.x1];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "X";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp49[(int)Position.y1];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer + spacer;
                     lblData2.Text = "Y";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -2804,7 +2804,7 @@ namespace SC2WW_Script_Editor
                     //Setup data fields
                     txtData1.Text = currentScript.disruptionRange;
                     // A plain number with no caption.
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
 
                     // Disruption range notes are copied line by line when present.
@@ -2830,12 +2830,12 @@ namespace SC2WW_Script_Editor
                     string[] temp50 = Util.getTagAsArray(currentScript.resource[Convert.ToInt32(currentRow.Cells[1].Tag)]);
                     // Coordinate only, read with Position indexes.
                     txtData1.Text = temp50[(int)Position.x1];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "X";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp50[(int)Position.y1];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer + spacer;
                     lblData2.Text = "Y";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -2888,12 +2888,12 @@ namespace SC2WW_Script_Editor
                     // A single value, not indexed, split with the Unit enum into coordinate and
                     // unit type.
                     txtData1.Text = temp51[(int)Unit.x1];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "X";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp51[(int)Unit.y1];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer + spacer;
                     lblData2.Text = "Y";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -2959,12 +2959,12 @@ namespace SC2WW_Script_Editor
                     // Strength and experience come from the UnitVariable parts, which must both be
                     // present.
                     txtData1.Text = temp52[(int)UnitVariable.str];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = cboData1.Left + cboData1.Width + spacer;
                     lblData1.Text = "strength";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp52[(int)UnitVariable.exp];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer + spacer;
                     lblData2.Text = "experience";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -3029,36 +3029,36 @@ namespace SC2WW_Script_Editor
                     if (currentScript.scriptType == "STRENGTH")
                     {
                         txtData1.Text = temp53[(int)PositionAlignmentCountry.x1];
-                        txtData1.Width = s;
+                        txtData1.Width = numberWidth;
                         txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                         lblData1.Text = "X";
                         lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                         txtData2.Text = temp53[(int)PositionAlignmentCountry.y1];
-                        txtData2.Width = s;
+                        txtData2.Width = numberWidth;
                         txtData2.Left = lblData1.Left + lblData1.Width + spacer + spacer;
                         lblData2.Text = "Y";
                         lblData2.Left = txtData2.Left + txtData2.Width + spacer;
                         lblHeading2.Text = "Coordinate";
                         lblHeading2.Left = txtData1.Left;
                         txtData3.Text = temp53[(int)PositionAlignmentCountry.minFriendly];
-                        txtData3.Width = s;
+                        txtData3.Width = numberWidth;
                         txtData3.Left = lblData2.Left + lblData2.Width + spacer + spacer;
                         lblData3.Text = "min";
                         lblData3.Left = txtData3.Left + txtData3.Width + spacer;
                         txtData4.Text = temp53[(int)PositionAlignmentCountry.maxFriendly];
-                        txtData4.Width = s;
+                        txtData4.Width = numberWidth;
                         txtData4.Left = lblData3.Left + lblData3.Width + spacer + spacer;
                         lblData4.Text = "max";
                         lblData4.Left = txtData4.Left + txtData4.Width + spacer;
                         lblHeading3.Text = "Range";
                         lblHeading3.Left = txtData3.Left;
                         txtData5.Text = temp53[(int)PositionAlignmentCountry.minMove];
-                        txtData5.Width = s;
+                        txtData5.Width = numberWidth;
                         txtData5.Left = lblData4.Left + lblData4.Width + spacer + spacer;
                         lblData5.Text = "min";
                         lblData5.Left = txtData5.Left + txtData5.Width + spacer;
                         txtData6.Text = temp53[(int)PositionAlignmentCountry.maxMove];
-                        txtData6.Width = s;
+                        txtData6.Width = numberWidth;
                         txtData6.Left = lblData5.Left + lblData5.Width + spacer + spacer;
                         lblData6.Text = "max";
                         lblData6.Left = txtData6.Left + txtData6.Width + spacer;
@@ -3082,12 +3082,12 @@ namespace SC2WW_Script_Editor
                     {
                         // Coordinate only for non-STRENGTH scripts.
                         txtData1.Text = temp53[(int)Position.x1];
-                        txtData1.Width = s;
+                        txtData1.Width = numberWidth;
                         txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                         lblData1.Text = "X";
                         lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                         txtData2.Text = temp53[(int)Position.y1];
-                        txtData2.Width = s;
+                        txtData2.Width = numberWidth;
                         txtData2.Left = lblData1.Left + lblData1.Width + spacer + spacer;
                         lblData2.Text = "Y";
                         lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -3118,36 +3118,36 @@ namespace SC2WW_Script_Editor
                     // Always the full PositionAlignmentCountry split, with no scriptType check, so
                     // the value must hold every part read here.
                     txtData1.Text = temp54[(int)PositionAlignmentCountry.x1];
-                    txtData1.Width = s;
+                    txtData1.Width = numberWidth;
                     txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                     lblData1.Text = "X";
                     lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                     txtData2.Text = temp54[(int)PositionAlignmentCountry.y1];
-                    txtData2.Width = s;
+                    txtData2.Width = numberWidth;
                     txtData2.Left = lblData1.Left + lblData1.Width + spacer + spacer;
                     lblData2.Text = "Y";
                     lblData2.Left = txtData2.Left + txtData2.Width + spacer;
                     lblHeading2.Text = "Coordinate";
                     lblHeading2.Left = txtData1.Left;
                     txtData3.Text = temp54[(int)PositionAlignmentCountry.minFriendly];
-                    txtData3.Width = s;
+                    txtData3.Width = numberWidth;
                     txtData3.Left = lblData2.Left + lblData2.Width + spacer + spacer;
                     lblData3.Text = "min";
                     lblData3.Left = txtData3.Left + txtData3.Width + spacer;
                     txtData4.Text = temp54[(int)PositionAlignmentCountry.maxFriendly];
-                    txtData4.Width = s;
+                    txtData4.Width = numberWidth;
                     txtData4.Left = lblData3.Left + lblData3.Width + spacer + spacer;
                     lblData4.Text = "max";
                     lblData4.Left = txtData4.Left + txtData4.Width + spacer;
                     lblHeading3.Text = "Range";
                     lblHeading3.Left = txtData3.Left;
                     txtData5.Text = temp54[(int)PositionAlignmentCountry.minMove];
-                    txtData5.Width = s;
+                    txtData5.Width = numberWidth;
                     txtData5.Left = lblData4.Left + lblData4.Width + spacer + spacer;
                     lblData5.Text = "min";
                     lblData5.Left = txtData5.Left + txtData5.Width + spacer;
                     txtData6.Text = temp54[(int)PositionAlignmentCountry.maxMove];
-                    txtData6.Width = s;
+                    txtData6.Width = numberWidth;
                     txtData6.Left = lblData5.Left + lblData5.Width + spacer + spacer;
                     lblData6.Text = "max";
                     lblData6.Left = txtData6.Left + txtData6.Width + spacer;
@@ -3232,12 +3232,12 @@ namespace SC2WW_Script_Editor
                         // Element 0 is read without the row's Tag.
                         temp56 = Util.getTagAsArray(currentScript.destinationResource[0]);
                         txtData1.Text = temp56[(int)Position.x1];
-                        txtData1.Width = s;
+                        txtData1.Width = numberWidth;
                         txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                         lblData1.Text = "X";
                         lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                         txtData2.Text = temp56[(int)Position.y1];
-                        txtData2.Width = s;
+                        txtData2.Width = numberWidth;
                         txtData2.Left = lblData1.Left + lblData1.Width + spacer + spacer;
                         lblData2.Text = "Y";
                         lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -3250,12 +3250,12 @@ namespace SC2WW_Script_Editor
                         // coordinate and min/max range.
                         temp56 = Util.getTagAsArray(currentScript.destinationResource[Convert.ToInt32(currentRow.Cells[1].Tag)]);
                         txtData1.Text = temp56[(int)Destination.x1];
-                        txtData1.Width = s;
+                        txtData1.Width = numberWidth;
                         txtData1.Left = lblTag.Left + lblTag.Width + spacer;
                         lblData1.Text = "X";
                         lblData1.Left = txtData1.Left + txtData1.Width + spacer;
                         txtData2.Text = temp56[(int)Destination.y1];
-                        txtData2.Width = s;
+                        txtData2.Width = numberWidth;
                         txtData2.Left = lblData1.Left + lblData1.Width + spacer + spacer;
                         lblData2.Text = "Y";
                         lblData2.Left = txtData2.Left + txtData2.Width + spacer;
@@ -3263,12 +3263,12 @@ namespace SC2WW_Script_Editor
                         lblHeading2.Left = txtData1.Left;
                         // The range pair follows the coordinate by two spacers.
                         txtData3.Text = temp56[(int)Destination.min];
-                        txtData3.Width = s;
+                        txtData3.Width = numberWidth;
                         txtData3.Left = lblData2.Left + lblData2.Width + spacer + spacer;
                         lblData3.Text = "min";
                         lblData3.Left = txtData3.Left + txtData3.Width + spacer;
                         txtData4.Text = temp56[(int)Destination.max];
-                        txtData4.Width = s;
+                        txtData4.Width = numberWidth;
                         txtData4.Left = lblData3.Left + lblData3.Width + spacer + spacer;
                         lblData4.Text = "max";
                         lblData4.Left = txtData4.Left + txtData4.Width + spacer;
