@@ -16,7 +16,7 @@ namespace SC2WW_Script_Editor
 
 		private void newToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-            bool ready2Continue = true;
+            bool canContinue = true;
             //check if any changes being ignored
 			if (scriptChanged)
 			{
@@ -24,11 +24,11 @@ namespace SC2WW_Script_Editor
 				DialogResult result = MessageBox.Show("You have unsaved changes. If you continue, your changes will be lost.\nDo you want to continue?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 				if (result == DialogResult.No)
 				{
-					ready2Continue = false;
+					canContinue = false;
 				}
 			}
 			//now for creating a blank script set
-			if (ready2Continue)
+			if (canContinue)
 			{
 				loadedCampaign = "(new blank script set)";
                 //this is just the script information for populating the combo boxes, doesn't matter here
@@ -155,7 +155,7 @@ namespace SC2WW_Script_Editor
 
         private void cmdImageSound_Click(object sender, EventArgs e) 
 		{
-			string strImpSnd = "";
+			string filter = "";
 			string loc = "";
 			string promptMessage = "";
 			OpenFileDialog ofd = new OpenFileDialog();
@@ -178,18 +178,18 @@ namespace SC2WW_Script_Editor
 				//include more if necessary for populating images and sounds
 				case "Image":
 				{
-					strImpSnd = "BMP files (*.bmp)|*.bmp";
+					filter = "BMP files (*.bmp)|*.bmp";
 					break;
 				}
 				//include more if necessary for populating images and sounds
 				case "Sound":
 				{
-					strImpSnd = "WAV files (*.wav)|*.wav";
+					filter = "WAV files (*.wav)|*.wav";
 					break;
 				}
 			}
 			ofd.InitialDirectory = loc;
-			ofd.Filter = strImpSnd;
+			ofd.Filter = filter;
 			ofd.Title = promptMessage;
 			if (ofd.ShowDialog() == DialogResult.OK)
 			{
@@ -199,10 +199,10 @@ namespace SC2WW_Script_Editor
                 // first match, so a repeated name selects the earlier item.
                 cboData1.Items.Add(selectedFile);
                 valueChanged = true;
-                int temp = cboData1.FindStringExact(selectedFile);
-                if (temp != -1)
+                int index = cboData1.FindStringExact(selectedFile);
+                if (index != -1)
                 {
-                    cboData1.SelectedIndex = temp;
+                    cboData1.SelectedIndex = index;
                 }
 			}
 		}
